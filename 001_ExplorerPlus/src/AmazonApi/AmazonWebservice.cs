@@ -1,0 +1,126 @@
+using System;
+using System.Security.Cryptography;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Security;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using ExplorerPlus.AmazonApi.AmazonWebService;
+
+namespace ExplorerPlus.AmazonApi
+{
+    class AmazonUrls
+    {
+        internal const string AMAZON_CANADA = "https://webservices.amazon.ca/onca/soap?Service=AWSECommerceService";
+        internal const string AMAZON_GERMANY = "https://webservices.amazon.de/onca/soap?Service=AWSECommerceService";
+        internal const string AMAZON_FRANCE = "https://webservices.amazon.fr/onca/soap?Service=AWSECommerceService";
+        internal const string AMAZON_JAPAN = "https://webservices.amazon.co.jp/onca/soap?Service=AWSECommerceService";
+        internal const string AMAZON_UK = "https://webservices.amazon.co.uk/onca/soap?Service=AWSECommerceService";
+        internal const string AMAZON_US = "https://webservices.amazon.com/onca/soap?Service=AWSECommerceService";
+    }
+
+    /// <summary>
+    /// Each call builds a fresh client with its own binding, so no channel is shared between
+    /// requests.
+    /// </summary>
+    public class AmazonClient
+    {
+        public ItemSearchResponse Search(string searchIndex, string title)
+        {
+            // "Small" and "Medium" are service response groups; Medium also returns image data
+            // used by SearchAdvanced.
+            return Search(searchIndex, title, "Small");
+        }
+
+        public ItemSearchResponse SearchAdvanced(string searchIndex, string title)
+        {
+            return Search(searchIndex, title, "Medium");
+        }
+
+        private ItemSearchResponse Search(string searchIndex, string title, string group)
+        {
+            ItemSearchRequest request = new ItemSearchRequest();
+            request.SearchIndex = searchIndex;
+            request.Keywords = title;
+            request.ResponseGroup = new string[] { group };
+            // The count is sent as text, as the request type expects a string.
+            request.Count = "24";
+            return Find(request); 
+        }
+
+        public ItemLookupResponse FindItemByASIN(string ASIN)
+        {
+            ItemLookupRequest request = new ItemLookupRequest();
+            request.IdType = ItemLookupRequestIdType.ASIN;
+            request.ItemId = new string[] { ASIN };
+            // "Large" is asked for because FindItem reads reviews, browse nodes, prices and
+            // images.
+            request.ResponseGroup = new string[] { "Large" };
+            return Find(request);
+        }
+
+        private ItemLookupResponse Find(ItemLookupRequest request)
+        {
+            AWSECommerceServicePortTypeClient amazonService = InitializeAmazonWebService();
+            ItemLookup lookup = new ItemLookup();
+            lookup.Request = new ItemLookupRequest[] { request } ;
+            lookup.AWSAccessKeyId = AmazonKeys.AMAZON_ACCESS_KEY_ID;
+            ItemLookupResponse response = amazonService.ItemLookup(lookup);
+            return response;
+        }
+
+        private ItemSearchResponse Find(ItemSearchRequest request)
+        {
+            AWSECommerceServicePortTypeClient amazonService = InitializeAmazonWebService();
+            ItemSearch lookup = new ItemSearch();
+            lookup.Request = new ItemSearchRequest[] {  request } ;
+            lookup.AWSAccessKeyId = AmazonKeys.AMAZON_ACCESS_KEY_ID;
+            ItemSearchResponse response = amazonService.ItemSearch(lookup);
+            return response;
+        }
+
+        /// <summary>
+        /// Static, so a locale change affects every AmazonClient created afterwards in the process.
+        /// </summary>
+        private static string amazonUrl = AmazonUrls.AMAZON_US;
+        public static void SetAmazonLocales(string country)
+        {
+            // Matching ignores case; any unrecognised name, including an empty one, falls back to
+            // the US endpoint. A null country throws.
+            switch (country.ToUpper()) {
+                case "CANADA":
+                    amazonUrl = AmazonUrls.AMAZON_CANADA;
+                    break;
+                case "GERMANY":
+                    amazonUrl = AmazonUrls.AMAZON_GERMANY;
+                    break;
+                case "FRANCE":
+                    amazonUrl = AmazonUrls.AMAZON_FRANCE;
+                    break;
+                case "JAPAN":
+                    amazonUrl = AmazonUrls.AMAZON_JAPAN;
+                    break;
+                case "UNITED KINGDOM":
+                    amazonUrl = AmazonUrls.AMAZON_UK;
+                    break;
+                default :
+                    amazonUrl = AmazonUrls.AMAZON_US;
+                    break;
+            }
+        }
+
+        private AWSECommerceServicePortTypeClient InitializeAmazonWebService()
+        {
+            BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            // Both limits are raised to the maximum because large-group responses can exceed the
+            // default message and string quotas.
+            binding.MaxReceivedMessageSize = 2147483647;
+            binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            AWSECommerceServicePortTypeClient amazonService = new AWSECommerceServicePortTypeClient(binding,
+                new EndpointAddress(amazonUrl));
+            // Adds the request-signing behaviour to every call made through this client.
+            amazonService.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior());
+            return amazonService;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Drawing;
+using System.Net;
+using System.IO;
+
+namespace ExplorerPlus.Utilities
+{
+	public static class Web
+	{
+		public static string SaveImageToDisk(string url, string path)
+		{
+			if (Directory.Exists(path)) {
+				// The file name is taken from the last segment of the address or path, so two
+				// sources sharing a name resolve to the same file.
+				string destinationFile = Path.Combine(path, Path.GetFileName(url));
+
+				// An existing file is never overwritten or re-downloaded; its path is still
+				// returned.
+				if (!File.Exists(destinationFile)) {
+
+					// Get image
+					Image ih = GetImage(url);
+
+					// Save image to disk
+					ih.Save(destinationFile);
+				}
+
+				return destinationFile;
+			}
+
+			// Empty result means the folder does not exist and nothing was fetched.
+			return string.Empty;
+		}
+
+		public static Image GetImage(string url)
+		{
+			Uri uri = CalculateUri(url);
+
+			if (uri.IsFile) {
+				using (StreamReader sr = new StreamReader(uri.LocalPath)) {
+					return Image.FromStream(sr.BaseStream);
+				}
+			}
+
+			using (WebClient wc = new WebClient()) {
+				using (Stream webRead = wc.OpenRead(uri)) {
+					return Image.FromStream(webRead);
+				}
+			}
+		}
+
+		public static Uri CalculateUri(string path)
+		{
+			try {
+				return new Uri(path);
+			} catch (UriFormatException) {
+				// Text that is not a valid absolute URI is treated as a path relative to the
+				// current directory.
+				path = Path.GetFullPath(path);
+				return new Uri(path);
+			}
+		}
+	}
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using ExplorerPlus.DomainObjects;
+using ExplorerPlus.PersistenceLayer.Sql;
+
+namespace ExplorerPlus.PersistenceLayer
+{
+    /// <summary>
+    /// Delegates to the Sql data access classes; plugin settings, delete and lookup by name have no
+    /// SQL form here.
+    /// </summary>
+    class SqlPersistence : IPersistence
+    {
+        public List<ExplorerPlus.DomainObjects.FlyWeightItem> GetFlyWeightCategories()
+        {
+            return DataAccessFlyWeight.GetAllCategories();
+        }
+
+        public List<ExplorerPlus.DomainObjects.FlyWeightItem> GetFlyWeightCategoryFields(int categoryId)
+        {
+            return DataAccessFlyWeight.GetCategoryFields(categoryId);
+        }
+        public List<ExplorerPlus.DomainObjects.FlyWeightItem> GetFlyWeightCategoryFieldItems(int categoryId, int fieldId)
+        {
+            return DataAccessFlyWeight.GetCategoryFieldItems(categoryId, fieldId);
+        }
+
+        public List<ExplorerPlus.DomainObjects.FlyWeightItem> GetFlyWeightItems(int categoryId, int fieldId, string fieldValue)
+        {
+            return DataAccessFlyWeight.GetItems(categoryId, fieldId, fieldValue);
+        }
+        public ExplorerPlus.DomainObjects.Item GetItem(int categoryId, int itemId)
+        {
+            return DataAccess.GetItem(categoryId, itemId);
+        }
+        /// <summary>
+        /// Returns an empty Plugin so callers get an object rather than null.
+        /// </summary>
+        public ExplorerPlus.DomainObjects.Plugin GetCategoryPlugins(int categoryId)
+        {
+            return new Plugin();
+        }
+
+        /// <summary>
+        /// Always reports success; a failure inside AddItem shows up as an exception, not as false.
+        /// </summary>
+        public bool SaveItem(ExplorerPlus.DomainObjects.Item item)
+        {
+            DataAccess.AddItem(item);
+            return true;
+        }
+
+        /// <summary>
+        /// Throws on every call, so callers must not route deletes to this backend.
+        /// </summary>
+        public void DeleteItem(int categoryId, int itemId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Item GetItemByName(int categoryId, string itemName)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

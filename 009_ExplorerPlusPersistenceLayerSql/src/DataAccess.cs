@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using ExplorerPlus.DomainObjects;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace ExplorerPlus.PersistenceLayer.Sql
+{
+    public static class DataAccess
+    {
+        /// <summary>
+        /// If no Item row matches, the item built from categoryId alone is returned, still holding
+        /// any property rows found for itemId. If several rows match, the last one read wins.
+        /// </summary>
+        public static Item GetItem(int categoryId, int itemId)
+        {
+            Item item = new Item(categoryId);
+
+            using (IDataReader reader = Common.ExecuteDataReader("SELECT * FROM Item WHERE (ItemId = " + itemId.ToString() + ") AND (CategoryId = " + categoryId.ToString() + ")"))
+            {
+                while (reader.Read())
+                {
+                    item = new Item(Convert.ToInt32(reader["CategoryId"]), Convert.ToInt32(reader["ItemId"]));
+                    item.ItemName = reader["ItemName"].ToString();
+                    item.FilePath = reader["FilePath"].ToString(); 
+                }
+                reader.Close();
+            }
+
+            // Property rows are selected by ItemId alone. Category is matched only between
+            // ItemProperty and CategoryField.
+            using (IDataReader reader = Common.ExecuteDataReader("SELECT CategoryField.FieldId, ItemProperty.ItemPropertyId, ItemProperty.ItemPropertyValue, CategoryField.FieldName FROM ItemProperty INNER JOIN CategoryField ON ItemProperty.FieldId = CategoryField.FieldId AND ItemProperty.CategoryId = CategoryField.CategoryId WHERE (ItemProperty.ItemId = " + itemId.ToString() + ")"))
+            {
+                while (reader.Read())
+                {
+                    Item.ItemProperty property = new Item.ItemProperty();
+                    property.FieldId = Convert.ToInt32(reader["FieldId"]);
+                    property.FieldName = reader["FieldName"].ToString();
+                    property.ItemPropertyId = Convert.ToInt32(reader["ItemPropertyId"]);
+                    property.ItemPropertyValue = reader["ItemPropertyValue"].ToString();
+                    item.ItemProperties.Add(property);
+                }
+                reader.Close();
+            }
+            return item;
+        }
+
+
+        public static void AddItem(Item item)
+        {
+            // MAX over no rows yields NULL, which comes back as DBNull, so the first id in a
+            // category becomes 1. With ids 1 to 4 present, the result is 5.
+            object obj = Common.ExecuteScalar("SELECT MAX(ItemId) + 1 FROM Item WHERE CategoryId = " + item.CategoryId);
+            if (obj == DBNull.Value)
+                obj = 1;
+            
+            Common.ExecuteNonQuery("INSERT INTO Item (ItemId, CategoryId, ItemName, FilePath) " +
+                            "VALUES (" + item.ItemId + ", 1, N'a', N'v')");
+        }
+
+        /// <summary>
+        /// Properties are replaced wholesale: existing rows are deleted, then reinserted in list
+        /// order. No transaction wraps the delete and the inserts, so a failing insert leaves only
+        /// the rows written before it.
+        /// </summary>
+        private static void UpdateItemProperties(Item item)
+        {
+            //We delete all item's properties and reinsert them later.
+            Common.ExecuteNonQuery("DELETE * FROM ItemProperty WHERE CategoryId = " + item.CategoryId + " AND ItemId = " + item.ItemId);
+
+            for (int i = 0; i < item.ItemProperties.Count; i++)
+            {
+                Item.ItemProperty itemProperty = item.ItemProperties[i];
+                // Ids are renumbered 1..n by list position, which overwrites the ids on the
+                // caller's property objects.
+                itemProperty.ItemPropertyId = i + 1;
+                Database db = DatabaseFactory.CreateDatabase();
+                DbCommand dbCommand = db.GetSqlStringCommand("INSERT INTO ItemProperty (CategoryId, ItemId, FieldId, ItemPropertyId, ItemPropertyValue" +
+                    ") " +
+                    " VALUES (" +
+                    item.CategoryId + ", " +
+                    item.ItemId + ", " +
+                    itemProperty.FieldId + ", " +
+                    itemProperty.ItemPropertyId + ", " +
+                    "@itemPropertyValue)"
+                    );
+                db.AddInParameter(dbCommand, "@itemPropertyValue", DbType.String, itemProperty.ItemPropertyValue ?? string.Empty);
+                db.ExecuteNonQuery(dbCommand);
+            }
+        }
+    }
+}

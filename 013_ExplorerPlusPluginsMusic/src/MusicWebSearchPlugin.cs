@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using ExplorerPlus.AmazonApi;
+using ExplorerPlus.AmazonApi.AmazonWebService;
+using ExplorerPlus.PluginsInterface;
+using ExplorerPlus.Plugins.Common;
+
+namespace ExplorerPlus.Plugins.Music
+{
+	public class MusicWebSearchPlugin : IWebSearchPlugin
+	{
+		/// <summary>
+		/// Column order must match the row arrays built in Search; FindItem reads index 3 as the
+		/// ASIN.
+		/// </summary>
+		public string[] GetSearchColumns()
+		{
+			return new string[] {"Title", "Artist", "Manufacturer", "ASIN"};
+		}
+
+		public List<string[]> Search(string keyword)
+		{
+			AmazonClient amazonClient = new AmazonClient();
+
+			ItemSearchResponse itemSearchResponse = amazonClient.Search("Music", keyword);
+
+			List<string[]> searchResults = new List<string[]>();
+
+			// With no items or a null item list, an empty list is returned, never null.
+			if(itemSearchResponse.Items != null && itemSearchResponse.Items.Length > 0
+				&& itemSearchResponse.Items[0].Item != null)
+			{
+				foreach(Item item in itemSearchResponse.Items[0].Item)
+				{
+					// Null artist and manufacturer become empty strings so each row has four
+					// values; this also changes the response objects.
+					if(item.ItemAttributes.Artist == null)
+					{
+						item.ItemAttributes.Artist = new string[] {""};
+					}
+
+					if(item.ItemAttributes.Manufacturer == null)
+					{
+						item.ItemAttributes.Manufacturer = "";
+					}
+
+					searchResults.Add(new string[] {item.ItemAttributes.Title, item.ItemAttributes.Artist[0],
+						item.ItemAttributes.Manufacturer, item.ASIN});
+				}
+			}
+
+			return searchResults;
+		}
+
+		public DomainObjects.Item FindItem(string[] keywords)
+		{
+			AmazonClient amazonClient = new AmazonClient();
+
+			// keywords is one row from Search, so index 3 holds the ASIN.
+			ItemLookupResponse itemLookupResponse = amazonClient.FindItemByASIN(keywords[3]);
+
+			// No match gives null; otherwise only the first returned item is used.
+			if(itemLookupResponse.Items.Length == 0
+				|| itemLookupResponse.Items[0].Item == null)
+			{
+				return null;
+			}
+
+			Item amazonItem = itemLookupResponse.Items[0].Item[0];
+
+			DomainObjects.Item item = new DomainObjects.Item(3);
+			item.ItemName = amazonItem.ItemAttributes.Title;
+
+			item.AddItemProperty(8, amazonItem.DetailPageURL);
+			item.AddItemProperty(4, amazonItem.ItemAttributes.Manufacturer);
+			item.AddItemProperty(3, amazonItem.ItemAttributes.Binding);
+			item.AddItemProperty(10, amazonItem.ItemAttributes.NumberOfDiscs);
+			item.AddItemProperty(12, amazonItem.ItemAttributes.Edition);
+
+			// The original release date is preferred, with the plain release date as fallback.
+			if(amazonItem.ItemAttributes.OriginalReleaseDate != null)
+			{
+				item.AddItemProperty(11, amazonItem.ItemAttributes.OriginalReleaseDate);
+			}
+			else
+			{
+				item.AddItemProperty(11, amazonItem.ItemAttributes.ReleaseDate);
+			}
+
+			item.AddItemProperty(7, amazonItem.SalesRank);
+
+			if(amazonItem.ItemAttributes.Artist != null)
+			{
+				foreach(string artist in amazonItem.ItemAttributes.Artist)
+				{
+					item.AddItemProperty(1, artist);
+				}
+			}
+
+			if(amazonItem.LargeImage != null)
+			{
+				item.AddItemProperty(14, amazonItem.LargeImage.URL);
+			}
+
+			if (amazonItem.ItemAttributes.ListPrice != null)
+			{
+				item.AddItemProperty(13,
+				                     amazonItem.ItemAttributes.ListPrice.FormattedPrice);
+			}
+			
+			if(amazonItem.SmallImage != null)
+			{
+				item.AddItemProperty(15, amazonItem.SmallImage.URL);
+			}
+
+			if(amazonItem.CustomerReviews != null)
+			{
+				item.AddItemProperty(5, amazonItem.CustomerReviews.AverageRating.ToString());
+				item.AddItemProperty(6, amazonItem.CustomerReviews.TotalReviews);
+			}
+
+			if(amazonItem.EditorialReviews != null && amazonItem.EditorialReviews.Length > 0)
+			{
+				for(int i = 0;i < amazonItem.EditorialReviews.Length;i++)
+				{
+					item.AddItemProperty(9,
+					                     string.Format("<b>{0}</b><br>{1}", amazonItem.EditorialReviews[i].Source,
+					                                   amazonItem.EditorialReviews[i].Content));
+				}
+			}
+
+			if(amazonItem.Tracks != null && amazonItem.Tracks.Length > 0)
+			{
+				foreach(TracksDisc tracksDisc in amazonItem.Tracks)
+				{
+					for(int j = 0;j < tracksDisc.Track.Length;j++)
+					{
+						TracksDiscTrack track = tracksDisc.Track[j];
+
+						// Each track becomes "disc#track#title", e.g. disc 2, track 5, "Intro"
+						// gives "2#5#Intro".
+						item.AddItemProperty(16, tracksDisc.Number + "#" + track.Number +
+							"#" + track.Value);
+					}
+				}
+			}
+
+			List<string> browseNodes = PluginHelper.GetBrowseNodesParent(amazonItem.BrowseNodes, "Styles");
+
+			// "All" is added only when absent, so it is not stored twice.
+			if(!browseNodes.Contains("All"))
+			{
+				browseNodes.Add("All");
+			}
+
+			foreach(string node in browseNodes)
+			{
+				item.AddItemProperty(2, node);
+			}
+
+			return item;
+		}
+
+		public void DownloadItemImages(DomainObjects.Item item, string imagesPath)
+		{
+			// Ids 14 and 15 are the ones FindItem filled with the large and small image URLs.
+			PluginHelper.SaveImageToDisk(item, 14, imagesPath);
+			PluginHelper.SaveImageToDisk(item, 15, imagesPath);
+		}
+	}
+}
