@@ -53,6 +53,31 @@ namespace ExplorerPlus.Plugins.Games
         }
 
         /// <summary>
+        /// Same rows as Search plus a fourth cell with the small image URL.
+        /// </summary>
+        public List<string[]> SearchAdvanced(string keyword)
+        {
+            AmazonClient amazonWS = new AmazonClient();
+            ItemSearchResponse searchResponse = amazonWS.SearchAdvanced("VideoGames", keyword);
+            List<String[]> results = new List<string[]>();
+
+            if (searchResponse.Items != null && searchResponse.Items.Length > 0 && searchResponse.Items[0].Item != null)
+            {
+                foreach (Item item in searchResponse.Items[0].Item)
+                {
+                    if (item.ItemAttributes.Manufacturer == null) item.ItemAttributes.Manufacturer = "";
+                    if (item.SmallImage == null) item.SmallImage = new Image();
+                    results.Add(new string[] {
+                        item.ItemAttributes.Title,
+                        item.ItemAttributes.Manufacturer,
+                        item.ASIN,
+                        item.SmallImage.URL });
+                }
+            }
+            return results;
+        }
+
+        /// <summary>
         /// Expects a row shaped like Search's output, with the ASIN at index 2; returns null when
         /// the lookup finds nothing.
         /// </summary>
@@ -64,15 +89,15 @@ namespace ExplorerPlus.Plugins.Games
             // Only the first match is used, as an ASIN names a single product.
             Item item = itemResponse.Items[0].Item[0];
 
-            ExplorerPlus.DomainObjects.Item newItem = new ExplorerPlus.DomainObjects.Item(ItemContextType.Software);
+            ExplorerPlus.DomainObjects.Item newItem = new ExplorerPlus.DomainObjects.Item((int)Categories.Games);
 
             newItem.ItemName = item.ItemAttributes.Title;
-            newItem.AddItemProperty(ItemProperty.WebLink, item.DetailPageURL);
-            newItem.AddItemProperty(ItemProperty.SalesRank, item.SalesRank);
+            newItem.AddItemProperty((int)GameFields.DetailPageUrl, item.DetailPageURL);
+            newItem.AddItemProperty((int)GameFields.SalesRank, item.SalesRank);
             if (item.CustomerReviews != null)
             {
-                newItem.AddItemProperty(ItemProperty.Rating, item.CustomerReviews.AverageRating.ToString());
-                newItem.AddItemProperty(ItemProperty.ReviewCount, item.CustomerReviews.TotalReviews);
+                newItem.AddItemProperty((int)GameFields.Rating, item.CustomerReviews.AverageRating.ToString());
+                newItem.AddItemProperty((int)GameFields.TotalCustomerReviews, item.CustomerReviews.TotalReviews);
             }
             if (item.EditorialReviews != null && item.EditorialReviews.Length > 0)
             {
@@ -80,36 +105,36 @@ namespace ExplorerPlus.Plugins.Games
                 {
                     // Each editorial review becomes its own description entry, with its source in
                     // bold above the content.
-                    newItem.AddItemProperty(ItemProperty.ItemDescription,
+                    newItem.AddItemProperty((int)GameFields.EditorialReviews,
                     String.Format("<b>{0}</b><br>{1}",
                         item.EditorialReviews[i].Source, item.EditorialReviews[i].Content));
                 }
             }
-            if (item.LargeImage != null) newItem.AddItemProperty(ItemProperty.LargeImage, item.LargeImage.URL);
-            if (item.ItemAttributes.ListPrice != null) newItem.AddItemProperty(ItemProperty.Price, item.ItemAttributes.ListPrice.FormattedPrice);
-            if (item.SmallImage != null) newItem.AddItemProperty(ItemProperty.SmallImage, item.SmallImage.URL);
-            newItem.AddItemProperty(ItemProperty.Edition, item.ItemAttributes.Edition);
-            newItem.AddItemProperty(ItemProperty.Platform, item.ItemAttributes.HardwarePlatform);
-            newItem.AddItemProperty(ItemProperty.Discs, item.ItemAttributes.NumberOfDiscs);
-            newItem.AddItemProperty(ItemProperty.Manufacturer, item.ItemAttributes.Manufacturer);
-            newItem.AddItemProperty(ItemProperty.Rating2, item.ItemAttributes.ESRBAgeRating);
+            if (item.LargeImage != null) newItem.AddItemProperty((int)GameFields.LargeImage, item.LargeImage.URL);
+            if (item.ItemAttributes.ListPrice != null) newItem.AddItemProperty((int)GameFields.ListPrice, item.ItemAttributes.ListPrice.FormattedPrice);
+            if (item.SmallImage != null) newItem.AddItemProperty((int)GameFields.SmallImage, item.SmallImage.URL);
+            newItem.AddItemProperty((int)GameFields.Edition, item.ItemAttributes.Edition);
+            newItem.AddItemProperty((int)GameFields.Platform, item.ItemAttributes.HardwarePlatform);
+            newItem.AddItemProperty((int)GameFields.NoOfDiscs, item.ItemAttributes.NumberOfDiscs);
+            newItem.AddItemProperty((int)GameFields.Manufacturer, item.ItemAttributes.Manufacturer);
+            newItem.AddItemProperty((int)GameFields.ESRB, item.ItemAttributes.ESRBAgeRating);
             // Falls back to the ordinary release date when the original release date is absent.
             if (item.ItemAttributes.OriginalReleaseDate != null)
-                newItem.AddItemProperty(ItemProperty.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
+                newItem.AddItemProperty((int)GameFields.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
             else
-                newItem.AddItemProperty(ItemProperty.ReleaseDate, item.ItemAttributes.ReleaseDate);
+                newItem.AddItemProperty((int)GameFields.ReleaseDate, item.ItemAttributes.ReleaseDate);
             if (item.ItemAttributes.Feature != null)
             {
                 foreach (string feature in item.ItemAttributes.Feature)
                 {
-                    newItem.AddItemProperty(ItemProperty.Feature, feature);
+                    newItem.AddItemProperty((int)GameFields.Feature, feature);
                 }
             }
             List<string> categories = PluginHelper.GetBrowseNodes(item.BrowseNodes, "Categories");
             // Every game gets an "All Games" category, added once even when the browse nodes
             // already supply it.
             if (!categories.Contains("All Games")) categories.Add("All Games");
-            foreach (var cat in categories) newItem.AddItemProperty(ItemProperty.Category, cat);
+            foreach (var cat in categories) newItem.AddItemProperty((int)GameFields.Category, cat);
 
             return newItem;
         }
@@ -119,8 +144,8 @@ namespace ExplorerPlus.Plugins.Games
         /// </summary>
         public void DownloadItemImages(ExplorerPlus.DomainObjects.Item item, string imagesPath)
         {
-            PluginHelper.SaveImageToDisk(item, ItemProperty.LargeImage, imagesPath);
-            PluginHelper.SaveImageToDisk(item, ItemProperty.SmallImage, imagesPath);
+            PluginHelper.SaveImageToDisk(item, (int)GameFields.LargeImage, imagesPath);
+            PluginHelper.SaveImageToDisk(item, (int)GameFields.SmallImage, imagesPath);
         }
     }
 }

@@ -4,6 +4,7 @@ using ExplorerPlus.Plugins.Common;
 using ExplorerPlus.AmazonApi;
 using ExplorerPlus.PluginsInterface;
 using ExplorerPlus.DomainObjects;
+using AmazonWebService = ExplorerPlus.AmazonApi.AmazonWebService;
 
 namespace ExplorerPlus.Plugins.Movies
 {
@@ -43,6 +44,32 @@ namespace ExplorerPlus.Plugins.Movies
             return resultsList;
         }
 
+        /// <summary>
+        /// Same rows as Search plus a fifth cell with the small image URL.
+        /// </summary>
+        public List<string[]> SearchAdvanced(string keyword)
+        {
+            AmazonClient ac = new AmazonClient();
+            AmazonWebService.ItemSearchResponse result = ac.SearchAdvanced("DVD", keyword);
+            List<string[]> resultsList = new List<string[]>();
+
+            if (result.Items != null && result.Items.Length > 0 && result.Items[0].Item != null)
+            {
+                foreach (AmazonWebService.Item item in result.Items[0].Item)
+                {
+                    if (item.ItemAttributes.Actor == null)
+                        item.ItemAttributes.Actor = new string[] { "" };
+                    if (item.ItemAttributes.Manufacturer == null)
+                        item.ItemAttributes.Manufacturer = "";
+                    if (item.SmallImage == null)
+                        item.SmallImage = new AmazonWebService.Image();
+                    resultsList.Add(new string[] { item.ItemAttributes.Title, item.ItemAttributes.Actor[0], item.ItemAttributes.Manufacturer, item.ASIN, item.SmallImage.URL });
+                }
+            }
+
+            return resultsList;
+        }
+
         public Item FindItem(string[] keywords)
         {
             AmazonClient ac = new AmazonClient();
@@ -56,30 +83,30 @@ namespace ExplorerPlus.Plugins.Movies
             AmazonWebService.Item item = result.Items[0].Item[0];
             string itemName = item.ItemAttributes.Title;
 
-            Item artikal = new Item((long)ItemType.Movies);
+            Item artikal = new Item((int)Categories.Movies);
             artikal.ItemName = itemName;
-            artikal.AddItemProperty((long)ItemProperties.Url, item.DetailPageURL);
-            artikal.AddItemProperty((long)ItemProperties.AudienceRating, item.ItemAttributes.AudienceRating);
-            artikal.AddItemProperty((long)ItemProperties.Format, item.ItemAttributes.Binding);
-            artikal.AddItemProperty((long)ItemProperties.Publisher, item.ItemAttributes.Manufacturer);
+            artikal.AddItemProperty((int)MovieFields.DetailPageUrl, item.DetailPageURL);
+            artikal.AddItemProperty((int)MovieFields.AudienceRating, item.ItemAttributes.AudienceRating);
+            artikal.AddItemProperty((int)MovieFields.Binding, item.ItemAttributes.Binding);
+            artikal.AddItemProperty((int)MovieFields.ProductionStudio, item.ItemAttributes.Manufacturer);
             // Prefers the original release date and uses the edition's release date only when that
             // is missing.
             if (item.ItemAttributes.OriginalReleaseDate != null)
-                artikal.AddItemProperty((long)ItemProperties.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
+                artikal.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
             else
-                artikal.AddItemProperty((long)ItemProperties.ReleaseDate, item.ItemAttributes.ReleaseDate);
+                artikal.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.ReleaseDate);
             // Length is stored as value plus unit, for example 120 and "minutes" become "120
             // minutes".
             if (item.ItemAttributes.RunningTime != null)
-                artikal.AddItemProperty((long)ItemProperties.Length, item.ItemAttributes.RunningTime.Value.ToString() + " " + item.ItemAttributes.RunningTime.Units);
-            artikal.AddItemProperty((long)ItemProperties.SalesRank, item.SalesRank);
+                artikal.AddItemProperty((int)MovieFields.RunTime, item.ItemAttributes.RunningTime.Value.ToString() + " " + item.ItemAttributes.RunningTime.Units);
+            artikal.AddItemProperty((int)MovieFields.SalesRank, item.SalesRank);
 
             if (item.ItemAttributes.Actor != null)
                 foreach (string actor in item.ItemAttributes.Actor)
-                    artikal.AddItemProperty((long)ItemProperties.Actor, actor);
+                    artikal.AddItemProperty((int)MovieFields.Actor, actor);
             if (item.ItemAttributes.Director != null)
                 foreach (string director in item.ItemAttributes.Director)
-                    artikal.AddItemProperty((long)ItemProperties.Director, director);
+                    artikal.AddItemProperty((int)MovieFields.Director, director);
             if (item.ItemAttributes.Creator != null)
             {
                 for (int i = 0; i < item.ItemAttributes.Creator.Length; i++)
@@ -87,21 +114,21 @@ namespace ExplorerPlus.Plugins.Movies
                     // Only Producer and Writer roles are kept; creators with any other role are
                     // dropped.
                     if (item.ItemAttributes.Creator[i].Role == "Producer")
-                        artikal.AddItemProperty((long)ItemProperties.Producer, item.ItemAttributes.Creator[i].Value);
+                        artikal.AddItemProperty((int)MovieFields.Producer, item.ItemAttributes.Creator[i].Value);
                     else if (item.ItemAttributes.Creator[i].Role == "Writer")
-                        artikal.AddItemProperty((long)ItemProperties.Screenwriter, item.ItemAttributes.Creator[i].Value);
+                        artikal.AddItemProperty((int)MovieFields.Writer, item.ItemAttributes.Creator[i].Value);
                 }
             }
             if (item.LargeImage != null)
-                artikal.AddItemProperty((long)ItemProperties.LargeImage, item.LargeImage.URL);
+                artikal.AddItemProperty((int)MovieFields.LargeImage, item.LargeImage.URL);
             if (item.ItemAttributes.ListPrice != null)
-                artikal.AddItemProperty((long)ItemProperties.ListPrice, item.ItemAttributes.ListPrice.FormattedPrice);
+                artikal.AddItemProperty((int)MovieFields.ListPrice, item.ItemAttributes.ListPrice.FormattedPrice);
             if (item.SmallImage != null)
-                artikal.AddItemProperty((long)ItemProperties.SmallImage, item.SmallImage.URL);
+                artikal.AddItemProperty((int)MovieFields.SmallImage, item.SmallImage.URL);
             if (item.CustomerReviews != null)
             {
-                artikal.AddItemProperty((long)ItemProperties.AverageRating, item.CustomerReviews.AverageRating.ToString());
-                artikal.AddItemProperty((long)ItemProperties.TotalReviews, item.CustomerReviews.TotalReviews);
+                artikal.AddItemProperty((int)MovieFields.Rating, item.CustomerReviews.AverageRating.ToString());
+                artikal.AddItemProperty((int)MovieFields.TotalCustomerReviews, item.CustomerReviews.TotalReviews);
             }
             if (item.EditorialReviews != null && item.EditorialReviews.Length > 0)
             {
@@ -109,7 +136,7 @@ namespace ExplorerPlus.Plugins.Movies
                 {
                     // Each editorial review is stored as HTML, with the source in bold above its
                     // content.
-                    artikal.AddItemProperty((long)ItemProperties.EditorialReviews, String.Format("<b>{0}</b><br>{1}", item.EditorialReviews[i].Source, item.EditorialReviews[i].Content));
+                    artikal.AddItemProperty((int)MovieFields.EditorialReviews, String.Format("<b>{0}</b><br>{1}", item.EditorialReviews[i].Source, item.EditorialReviews[i].Content));
                 }
             }
 
@@ -119,7 +146,7 @@ namespace ExplorerPlus.Plugins.Movies
             if (!genres.Contains("All Movies"))
                 genres.Add("All Movies");
             foreach (string genre in genres)
-                artikal.AddItemProperty((long)ItemProperties.Genre, genre);
+                artikal.AddItemProperty((int)MovieFields.Genre, genre);
 
             return artikal;
         }
@@ -133,8 +160,8 @@ namespace ExplorerPlus.Plugins.Movies
         {
             try
             {
-                PluginHelper.SaveImageToDisk(item, (long)ItemProperties.LargeImage, imagesPath);
-                PluginHelper.SaveImageToDisk(item, (long)ItemProperties.SmallImage, imagesPath);
+                PluginHelper.SaveImageToDisk(item, (int)MovieFields.LargeImage, imagesPath);
+                PluginHelper.SaveImageToDisk(item, (int)MovieFields.SmallImage, imagesPath);
             }
             catch (Exception)
             { }

@@ -52,6 +52,45 @@ namespace ExplorerPlus.Plugins.Music
 			return searchResults;
 		}
 
+		/// <summary>
+		/// Same rows as Search plus a fifth cell with the small image URL.
+		/// </summary>
+		public List<string[]> SearchAdvanced(string keyword)
+		{
+			AmazonClient amazonClient = new AmazonClient();
+
+			ItemSearchResponse itemSearchResponse = amazonClient.SearchAdvanced("Music", keyword);
+
+			List<string[]> searchResults = new List<string[]>();
+
+			if(itemSearchResponse.Items != null && itemSearchResponse.Items.Length > 0
+				&& itemSearchResponse.Items[0].Item != null)
+			{
+				foreach(Item item in itemSearchResponse.Items[0].Item)
+				{
+					if(item.ItemAttributes.Artist == null)
+					{
+						item.ItemAttributes.Artist = new string[] {""};
+					}
+
+					if(item.ItemAttributes.Manufacturer == null)
+					{
+						item.ItemAttributes.Manufacturer = "";
+					}
+
+					if(item.SmallImage == null)
+					{
+						item.SmallImage = new Image();
+					}
+
+					searchResults.Add(new string[] {item.ItemAttributes.Title, item.ItemAttributes.Artist[0],
+						item.ItemAttributes.Manufacturer, item.ASIN, item.SmallImage.URL});
+				}
+			}
+
+			return searchResults;
+		}
+
 		public DomainObjects.Item FindItem(string[] keywords)
 		{
 			AmazonClient amazonClient = new AmazonClient();

@@ -123,4 +123,38 @@ namespace ExplorerPlus.AmazonApi
             return amazonService;
         }
     }
+    /// <summary>
+    /// Signs each request with the keys in AmazonKeys: the access key, a UTC timestamp and an
+    /// HMAC-SHA256 signature of the operation name and the timestamp go out as SOAP headers.
+    /// </summary>
+    public class AmazonSigningEndpointBehavior : IEndpointBehavior, IClientMessageInspector
+    {
+        private const string SecurityNamespace = "http://security.amazonaws.com/doc/2007-01-01/";
+
+        public object BeforeSendRequest(ref Message request, IClientChannel channel)
+        {
+            string operation = request.Headers.Action.Substring(request.Headers.Action.LastIndexOf('/') + 1);
+            string timestamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            string signature;
+            using (HMACSHA256 hmac = new HMACSHA256(System.Text.Encoding.UTF8.GetBytes(AmazonKeys.AMAZON_SECRET_KEY)))
+            {
+                signature = Convert.ToBase64String(hmac.ComputeHash(System.Text.Encoding.UTF8.GetBytes(operation + timestamp)));
+            }
+            request.Headers.Add(MessageHeader.CreateHeader("AWSAccessKeyId", SecurityNamespace, AmazonKeys.AMAZON_ACCESS_KEY_ID));
+            request.Headers.Add(MessageHeader.CreateHeader("Timestamp", SecurityNamespace, timestamp));
+            request.Headers.Add(MessageHeader.CreateHeader("Signature", SecurityNamespace, signature));
+            return null;
+        }
+
+        public void AfterReceiveReply(ref Message reply, object correlationState) { }
+
+        public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+        {
+            clientRuntime.MessageInspectors.Add(this);
+        }
+
+        public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+        public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+        public void Validate(ServiceEndpoint endpoint) { }
+    }
 }

@@ -106,38 +106,38 @@ namespace ExplorerPlus.Plugins.Books
             AmazonApi.AmazonWebService.Item webItem = itemLookup.Items[0].Item[0];
 
             #region Convert the web item to ExplorerPlus item
-            DomainObjects.Item item = new DomainObjects.Item((int)ItemType.Book);
+            DomainObjects.Item item = new DomainObjects.Item((int)Categories.Books);
             item.ItemName = webItem.ItemAttributes.Title;
-            item.AddItemProperty((int)ItemProperty.Url, webItem.DetailPageURL);
-            item.AddItemProperty((int)ItemProperty.Edition, webItem.ItemAttributes.Edition);
-            item.AddItemProperty((int)ItemProperty.ISBN, webItem.ItemAttributes.ISBN);
-            item.AddItemProperty((int)ItemProperty.NumberOfPages, webItem.ItemAttributes.NumberOfPages);
-            item.AddItemProperty((int)ItemProperty.PublicationDate, webItem.ItemAttributes.PublicationDate);
-            item.AddItemProperty((int)ItemProperty.Publisher, webItem.ItemAttributes.Publisher);
-            item.AddItemProperty((int)ItemProperty.SalesRank, webItem.SalesRank);
+            item.AddItemProperty((int)BookFields.DetailPageUrl, webItem.DetailPageURL);
+            item.AddItemProperty((int)BookFields.Edition, webItem.ItemAttributes.Edition);
+            item.AddItemProperty((int)BookFields.ISBN, webItem.ItemAttributes.ISBN);
+            item.AddItemProperty((int)BookFields.NoOfPages, webItem.ItemAttributes.NumberOfPages);
+            item.AddItemProperty((int)BookFields.PublicationDate, webItem.ItemAttributes.PublicationDate);
+            item.AddItemProperty((int)BookFields.Publisher, webItem.ItemAttributes.Publisher);
+            item.AddItemProperty((int)BookFields.SalesRank, webItem.SalesRank);
             if (webItem.ItemAttributes.Author != null)
             {
                 foreach (string author in webItem.ItemAttributes.Author)
                 {
-                    item.AddItemProperty((int)ItemProperty.Author, author);
+                    item.AddItemProperty((int)BookFields.Author, author);
                 }
             }
             if (webItem.LargeImage != null)
             {
-                item.AddItemProperty((int)ItemProperty.LargeImage, webItem.LargeImage.URL);
+                item.AddItemProperty((int)BookFields.LargeImage, webItem.LargeImage.URL);
             }
             if (webItem.ItemAttributes.ListPrice != null)
             {
-                item.AddItemProperty((int)ItemProperty.ListPrice, webItem.ItemAttributes.ListPrice.FormattedPrice);
+                item.AddItemProperty((int)BookFields.ListPrice, webItem.ItemAttributes.ListPrice.FormattedPrice);
             }
             if (webItem.SmallImage != null)
             {
-                item.AddItemProperty((int)ItemProperty.SmallImage, webItem.SmallImage.URL);
+                item.AddItemProperty((int)BookFields.SmallImage, webItem.SmallImage.URL);
             }
             if (webItem.CustomerReviews != null)
             {
-                item.AddItemProperty((int)ItemProperty.CustomerReview, webItem.CustomerReviews.AverageRating.ToString());
-                item.AddItemProperty((int)ItemProperty.TotalReviews, webItem.CustomerReviews.TotalReviews);
+                item.AddItemProperty((int)BookFields.Rating, webItem.CustomerReviews.AverageRating.ToString());
+                item.AddItemProperty((int)BookFields.TotalCustomerReviews, webItem.CustomerReviews.TotalReviews);
             }
             // Each editorial review becomes its own Description entry, formatted as HTML with the
             // source in bold.
@@ -145,7 +145,7 @@ namespace ExplorerPlus.Plugins.Books
             {
                 for (int i = 0; i < webItem.EditorialReviews.Length; i++)
                 {
-                    item.AddItemProperty((int)ItemProperty.Description, String.Format("<b>{0}</b><br>{1}", webItem.EditorialReviews[i].Source,
+                    item.AddItemProperty((int)BookFields.EditorialReviews, String.Format("<b>{0}</b><br>{1}", webItem.EditorialReviews[i].Source,
                         webItem.EditorialReviews[i].Content));
                 }
             }
@@ -158,7 +158,7 @@ namespace ExplorerPlus.Plugins.Books
             }
             foreach (string sub in subject)
             {
-                item.AddItemProperty((int)ItemProperty.Category, sub);
+                item.AddItemProperty((int)BookFields.Category, sub);
             }
             #endregion
 
@@ -171,8 +171,8 @@ namespace ExplorerPlus.Plugins.Books
         /// </summary>
         public void DownloadItemImages(DomainObjects.Item item, string imagesPath)
         {
-            PluginHelper.SaveImageToDisk(item, (int)ItemProperty.LargeImage, imagesPath);
-            PluginHelper.SaveImageToDisk(item, (int)ItemProperty.SmallImage, imagesPath);
+            PluginHelper.SaveImageToDisk(item, (int)BookFields.LargeImage, imagesPath);
+            PluginHelper.SaveImageToDisk(item, (int)BookFields.SmallImage, imagesPath);
         }
     }
 }
