@@ -21,8 +21,11 @@ namespace ExplorerPlus.Utilities
 					// Get image
 					Image ih = GetImage(url);
 
-					// Save image to disk
-					ih.Save(destinationFile);
+					// Save image to disk, through a managed stream so that the path is mapped as
+					// the other file calls map it
+					using (Stream file = File.Create(destinationFile)) {
+						ih.Save(file, ih.RawFormat);
+					}
 				}
 
 				return destinationFile;
