@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using ExplorerPlus.DomainObjects;
 
 namespace ExplorerPlus.PersistenceLayer
@@ -15,11 +16,15 @@ namespace ExplorerPlus.PersistenceLayer
         {
             get
             {
-                // Created on first use and never replaced, so all callers share the cache held by
-                // this one XmlPersistence.
+                // Created on first use and never replaced, so all callers share one backend: the
+                // SQL store when the config file's PersistenceLayer setting is "Sql", else the
+                // XmlPersistence and its cache.
                 if (store == null)
                 {
-                    store  = new XmlPersistence();
+                    if (ConfigurationManager.AppSettings["PersistenceLayer"] == "Sql")
+                        store = new SqlPersistence();
+                    else
+                        store  = new XmlPersistence();
                 }
                 return store;
             }

@@ -6,8 +6,8 @@ using ExplorerPlus.PersistenceLayer.Sql;
 namespace ExplorerPlus.PersistenceLayer
 {
     /// <summary>
-    /// Delegates to the Sql data access classes; plugin settings, delete and lookup by name have no
-    /// SQL form here.
+    /// Delegates to the Sql data access classes; the plug-in names come from the category's
+    /// metadata file, as in the XML store.
     /// </summary>
     class SqlPersistence : IPersistence
     {
@@ -33,12 +33,9 @@ namespace ExplorerPlus.PersistenceLayer
         {
             return DataAccess.GetItem(categoryId, itemId);
         }
-        /// <summary>
-        /// Returns an empty Plugin so callers get an object rather than null.
-        /// </summary>
         public ExplorerPlus.DomainObjects.Plugin GetCategoryPlugins(int categoryId)
         {
-            return new Plugin();
+            return new XmlPersistence().GetCategoryPlugins(categoryId);
         }
 
         /// <summary>
@@ -50,17 +47,14 @@ namespace ExplorerPlus.PersistenceLayer
             return true;
         }
 
-        /// <summary>
-        /// Throws on every call, so callers must not route deletes to this backend.
-        /// </summary>
         public void DeleteItem(int categoryId, int itemId)
         {
-            throw new NotImplementedException();
+            DataAccess.DeleteItem(categoryId, itemId);
         }
 
         public Item GetItemByName(int categoryId, string itemName)
         {
-            throw new NotImplementedException();
+            return DataAccess.GetItemByName(categoryId, itemName);
         }
     }
 }

@@ -27,9 +27,9 @@ namespace ExplorerPlus.PersistenceLayer.Sql
                 reader.Close();
             }
 
-            // Property rows are selected by ItemId alone. Category is matched only between
-            // ItemProperty and CategoryField.
-            using (IDataReader reader = Common.ExecuteDataReader("SELECT CategoryField.FieldId, ItemProperty.ItemPropertyId, ItemProperty.ItemPropertyValue, CategoryField.FieldName FROM ItemProperty INNER JOIN CategoryField ON ItemProperty.FieldId = CategoryField.FieldId AND ItemProperty.CategoryId = CategoryField.CategoryId WHERE (ItemProperty.ItemId = " + itemId.ToString() + ")"))
+            // Item ids are numbered per category, so property rows are selected by category and
+            // ItemId.
+            using (IDataReader reader = Common.ExecuteDataReader("SELECT CategoryField.FieldId, ItemProperty.ItemPropertyId, ItemProperty.ItemPropertyValue, CategoryField.FieldName FROM ItemProperty INNER JOIN CategoryField ON ItemProperty.FieldId = CategoryField.FieldId AND ItemProperty.CategoryId = CategoryField.CategoryId WHERE (ItemProperty.ItemId = " + itemId.ToString() + ") AND (ItemProperty.CategoryId = " + categoryId.ToString() + ")"))
             {
                 while (reader.Read())
                 {
@@ -53,9 +53,45 @@ namespace ExplorerPlus.PersistenceLayer.Sql
             object obj = Common.ExecuteScalar("SELECT MAX(ItemId) + 1 FROM Item WHERE CategoryId = " + item.CategoryId);
             if (obj == DBNull.Value)
                 obj = 1;
-            
-            Common.ExecuteNonQuery("INSERT INTO Item (ItemId, CategoryId, ItemName, FilePath) " +
-                            "VALUES (" + item.ItemId + ", 1, N'a', N'v')");
+            item.ItemId = Convert.ToInt32(obj);
+
+            Database db = DatabaseFactory.CreateDatabase();
+            DbCommand dbCommand = db.GetSqlStringCommand("INSERT INTO Item (ItemId, CategoryId, ItemName, FilePath) " +
+                            "VALUES (@itemId, @categoryId, @itemName, @filePath)");
+            db.AddInParameter(dbCommand, "@itemId", DbType.Int32, item.ItemId);
+            db.AddInParameter(dbCommand, "@categoryId", DbType.Int32, item.CategoryId);
+            db.AddInParameter(dbCommand, "@itemName", DbType.String, item.ItemName);
+            db.AddInParameter(dbCommand, "@filePath", DbType.String, item.FilePath);
+            db.ExecuteNonQuery(dbCommand);
+            UpdateItemProperties(item);
+        }
+
+        /// <summary>
+        /// Null when no item of the category has this name; with duplicate names the lowest id wins.
+        /// </summary>
+        public static Item GetItemByName(int categoryId, string itemName)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            DbCommand dbCommand = db.GetSqlStringCommand("SELECT MIN(ItemId) FROM Item WHERE CategoryId = @categoryId AND ItemName = @itemName");
+            db.AddInParameter(dbCommand, "@categoryId", DbType.Int32, categoryId);
+            db.AddInParameter(dbCommand, "@itemName", DbType.String, itemName);
+            object itemId = db.ExecuteScalar(dbCommand);
+            return itemId == DBNull.Value ? null : GetItem(categoryId, Convert.ToInt32(itemId));
+        }
+
+        /// <summary>
+        /// Deletes the item and its properties.
+        /// </summary>
+        public static void DeleteItem(int categoryId, int itemId)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            foreach (string table in new string[] { "ItemProperty", "Item" })
+            {
+                DbCommand dbCommand = db.GetSqlStringCommand("DELETE FROM " + table + " WHERE CategoryId = @categoryId AND ItemId = @itemId");
+                db.AddInParameter(dbCommand, "@categoryId", DbType.Int32, categoryId);
+                db.AddInParameter(dbCommand, "@itemId", DbType.Int32, itemId);
+                db.ExecuteNonQuery(dbCommand);
+            }
         }
 
         /// <summary>
@@ -66,7 +102,7 @@ namespace ExplorerPlus.PersistenceLayer.Sql
         private static void UpdateItemProperties(Item item)
         {
             //We delete all item's properties and reinsert them later.
-            Common.ExecuteNonQuery("DELETE * FROM ItemProperty WHERE CategoryId = " + item.CategoryId + " AND ItemId = " + item.ItemId);
+            Common.ExecuteNonQuery("DELETE FROM ItemProperty WHERE CategoryId = " + item.CategoryId + " AND ItemId = " + item.ItemId);
 
             for (int i = 0; i < item.ItemProperties.Count; i++)
             {
