@@ -32,7 +32,20 @@ namespace ExplorerPlus.Plugins.Games
         public List<string[]> Search(string keyword)
         {
             AmazonClient amazonWS = new AmazonClient();
-            ItemSearchResponse searchResponse = amazonWS.Search("VideoGames", keyword);
+            return ToRows(amazonWS.Search("VideoGames", keyword), false);
+        }
+
+        /// <summary>
+        /// Same rows as Search plus a fourth cell with the small image URL.
+        /// </summary>
+        public List<string[]> SearchAdvanced(string keyword)
+        {
+            AmazonClient amazonWS = new AmazonClient();
+            return ToRows(amazonWS.SearchAdvanced("VideoGames", keyword), true);
+        }
+
+        private static List<string[]> ToRows(ItemSearchResponse searchResponse, bool withSmallImage)
+        {
             List<String[]> results = new List<string[]>();
 
             // Results come only from the first Items group; a missing group or empty item list
@@ -43,35 +56,12 @@ namespace ExplorerPlus.Plugins.Games
                 {
                     // A blank manufacturer keeps the row's middle column non-null for display.
                     if (item.ItemAttributes.Manufacturer == null) item.ItemAttributes.Manufacturer = "";
-                    results.Add(new string[] {
+                    List<string> row = new List<string> {
                         item.ItemAttributes.Title,
                         item.ItemAttributes.Manufacturer,
-                        item.ASIN });
-                }
-            }
-            return results;
-        }
-
-        /// <summary>
-        /// Same rows as Search plus a fourth cell with the small image URL.
-        /// </summary>
-        public List<string[]> SearchAdvanced(string keyword)
-        {
-            AmazonClient amazonWS = new AmazonClient();
-            ItemSearchResponse searchResponse = amazonWS.SearchAdvanced("VideoGames", keyword);
-            List<String[]> results = new List<string[]>();
-
-            if (searchResponse.Items != null && searchResponse.Items.Length > 0 && searchResponse.Items[0].Item != null)
-            {
-                foreach (Item item in searchResponse.Items[0].Item)
-                {
-                    if (item.ItemAttributes.Manufacturer == null) item.ItemAttributes.Manufacturer = "";
-                    if (item.SmallImage == null) item.SmallImage = new Image();
-                    results.Add(new string[] {
-                        item.ItemAttributes.Title,
-                        item.ItemAttributes.Manufacturer,
-                        item.ASIN,
-                        item.SmallImage.URL });
+                        item.ASIN };
+                    if (withSmallImage) row.Add(item.SmallImage == null ? null : item.SmallImage.URL);
+                    results.Add(row.ToArray());
                 }
             }
             return results;

@@ -22,7 +22,20 @@ namespace ExplorerPlus.Plugins.Movies
         public List<string[]> Search(string keyword)
         {
             AmazonClient ac = new AmazonClient();
-            AmazonWebService.ItemSearchResponse result = ac.Search("DVD", keyword);
+            return ToRows(ac.Search("DVD", keyword), false);
+        }
+
+        /// <summary>
+        /// Same rows as Search plus a fifth cell with the small image URL.
+        /// </summary>
+        public List<string[]> SearchAdvanced(string keyword)
+        {
+            AmazonClient ac = new AmazonClient();
+            return ToRows(ac.SearchAdvanced("DVD", keyword), true);
+        }
+
+        private static List<string[]> ToRows(AmazonWebService.ItemSearchResponse result, bool withSmallImage)
+        {
             List<string[]> resultsList = new List<string[]>();
 
             if (result.Items != null && result.Items.Length > 0 && result.Items[0].Item != null)
@@ -37,33 +50,10 @@ namespace ExplorerPlus.Plugins.Movies
                         item.ItemAttributes.Manufacturer = "";
                     // Only the first listed actor is shown, and ASIN must stay at index 3 because
                     // FindItem reads it from there.
-                    resultsList.Add(new string[] { item.ItemAttributes.Title, item.ItemAttributes.Actor[0], item.ItemAttributes.Manufacturer, item.ASIN });
-                }
-            }
-
-            return resultsList;
-        }
-
-        /// <summary>
-        /// Same rows as Search plus a fifth cell with the small image URL.
-        /// </summary>
-        public List<string[]> SearchAdvanced(string keyword)
-        {
-            AmazonClient ac = new AmazonClient();
-            AmazonWebService.ItemSearchResponse result = ac.SearchAdvanced("DVD", keyword);
-            List<string[]> resultsList = new List<string[]>();
-
-            if (result.Items != null && result.Items.Length > 0 && result.Items[0].Item != null)
-            {
-                foreach (AmazonWebService.Item item in result.Items[0].Item)
-                {
-                    if (item.ItemAttributes.Actor == null)
-                        item.ItemAttributes.Actor = new string[] { "" };
-                    if (item.ItemAttributes.Manufacturer == null)
-                        item.ItemAttributes.Manufacturer = "";
-                    if (item.SmallImage == null)
-                        item.SmallImage = new AmazonWebService.Image();
-                    resultsList.Add(new string[] { item.ItemAttributes.Title, item.ItemAttributes.Actor[0], item.ItemAttributes.Manufacturer, item.ASIN, item.SmallImage.URL });
+                    List<string> row = new List<string> { item.ItemAttributes.Title, item.ItemAttributes.Actor[0], item.ItemAttributes.Manufacturer, item.ASIN };
+                    if (withSmallImage)
+                        row.Add(item.SmallImage == null ? null : item.SmallImage.URL);
+                    resultsList.Add(row.ToArray());
                 }
             }
 

@@ -22,8 +22,21 @@ namespace ExplorerPlus.Plugins.Music
 		{
 			AmazonClient amazonClient = new AmazonClient();
 
-			ItemSearchResponse itemSearchResponse = amazonClient.Search("Music", keyword);
+			return ToRows(amazonClient.Search("Music", keyword), false);
+		}
 
+		/// <summary>
+		/// Same rows as Search plus a fifth cell with the small image URL.
+		/// </summary>
+		public List<string[]> SearchAdvanced(string keyword)
+		{
+			AmazonClient amazonClient = new AmazonClient();
+
+			return ToRows(amazonClient.SearchAdvanced("Music", keyword), true);
+		}
+
+		private static List<string[]> ToRows(ItemSearchResponse itemSearchResponse, bool withSmallImage)
+		{
 			List<string[]> searchResults = new List<string[]>();
 
 			// With no items or a null item list, an empty list is returned, never null.
@@ -44,47 +57,15 @@ namespace ExplorerPlus.Plugins.Music
 						item.ItemAttributes.Manufacturer = "";
 					}
 
-					searchResults.Add(new string[] {item.ItemAttributes.Title, item.ItemAttributes.Artist[0],
-						item.ItemAttributes.Manufacturer, item.ASIN});
-				}
-			}
+					List<string> row = new List<string> {item.ItemAttributes.Title, item.ItemAttributes.Artist[0],
+						item.ItemAttributes.Manufacturer, item.ASIN};
 
-			return searchResults;
-		}
-
-		/// <summary>
-		/// Same rows as Search plus a fifth cell with the small image URL.
-		/// </summary>
-		public List<string[]> SearchAdvanced(string keyword)
-		{
-			AmazonClient amazonClient = new AmazonClient();
-
-			ItemSearchResponse itemSearchResponse = amazonClient.SearchAdvanced("Music", keyword);
-
-			List<string[]> searchResults = new List<string[]>();
-
-			if(itemSearchResponse.Items != null && itemSearchResponse.Items.Length > 0
-				&& itemSearchResponse.Items[0].Item != null)
-			{
-				foreach(Item item in itemSearchResponse.Items[0].Item)
-				{
-					if(item.ItemAttributes.Artist == null)
+					if(withSmallImage)
 					{
-						item.ItemAttributes.Artist = new string[] {""};
+						row.Add(item.SmallImage == null ? null : item.SmallImage.URL);
 					}
 
-					if(item.ItemAttributes.Manufacturer == null)
-					{
-						item.ItemAttributes.Manufacturer = "";
-					}
-
-					if(item.SmallImage == null)
-					{
-						item.SmallImage = new Image();
-					}
-
-					searchResults.Add(new string[] {item.ItemAttributes.Title, item.ItemAttributes.Artist[0],
-						item.ItemAttributes.Manufacturer, item.ASIN, item.SmallImage.URL});
+					searchResults.Add(row.ToArray());
 				}
 			}
 
