@@ -54,24 +54,31 @@ namespace ExplorerPlus
             ListFields();
         }
 
+        /// <summary>
+        /// A list given a non-empty DataSource raises SelectedIndexChanged itself, which lists the
+        /// next level; an emptied list does not, so its handler is called to clear the next level.
+        /// </summary>
         private void ListFields()
         {
             lstFields.DataSource = PersistenceLayerFacade.GetFlyWeightCategoryFields(CategoryId);
-            lstFields_SelectedIndexChanged(lstFields, EventArgs.Empty);
+            if (lstFields.SelectedIndex < 0)
+                lstFields_SelectedIndexChanged(lstFields, EventArgs.Empty);
         }
 
         private void lstFields_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstValues.DataSource = lstFields.SelectedIndex < 0 ? null
                 : PersistenceLayerFacade.GetFlyWeightCategoryFieldItems(CategoryId, ((FlyWeightItem)lstFields.SelectedItem).Id);
-            lstValues_SelectedIndexChanged(lstValues, EventArgs.Empty);
+            if (lstValues.SelectedIndex < 0)
+                lstValues_SelectedIndexChanged(lstValues, EventArgs.Empty);
         }
 
         private void lstValues_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstItems.DataSource = lstValues.SelectedIndex < 0 ? null
                 : PersistenceLayerFacade.GetFlyWeightItems(CategoryId, ((FlyWeightItem)lstFields.SelectedItem).Id, ((FlyWeightItem)lstValues.SelectedItem).Name);
-            lstItems_SelectedIndexChanged(lstItems, EventArgs.Empty);
+            if (lstItems.SelectedIndex < 0)
+                lstItems_SelectedIndexChanged(lstItems, EventArgs.Empty);
         }
 
         private void lstItems_SelectedIndexChanged(object sender, EventArgs e)
