@@ -35,6 +35,9 @@ ATTRIBUTES = ["Actor", "Artist", "AudienceRating", "Author", "Binding", "Creator
               "Manufacturer", "NumberOfDiscs", "NumberOfPages", "OriginalReleaseDate",
               "PublicationDate", "Publisher", "ReleaseDate", "RunningTime", "Title"]
 SMALL = {"Title", "Author", "Artist", "Actor", "Manufacturer"}
+# What each response group returns of an item; "Large" returns all of it.
+GROUPS = {"Small": {"ASIN", "DetailPageURL", "ItemAttributes"},
+          "Medium": {"ASIN", "DetailPageURL", "ItemAttributes", "SmallImage", "LargeImage"}}
 
 options = None
 catalogue = {}
@@ -78,9 +81,7 @@ def write_item(parent, item, group, host):
     }
     xml = sub(parent, "Item")
     for name in ITEM:
-        if group == "Small" and name not in ("ASIN", "DetailPageURL", "ItemAttributes"):
-            continue
-        if group == "Medium" and name not in ("ASIN", "DetailPageURL", "ItemAttributes", "SmallImage", "LargeImage"):
+        if name not in GROUPS.get(group, ITEM):
             continue
         if name in ("SmallImage", "LargeImage"):
             sub(sub(xml, name), "URL", values[name])
