@@ -13,5 +13,5 @@ cd bin
 if [ -n "${DISPLAY:-}" ]; then
     mono ExplorerPlus.exe
 else
-    xvfb-run -a -s "-screen 0 1024x768x24" mono ExplorerPlus.exe
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono ExplorerPlus.exe
 fi

@@ -39,6 +39,7 @@ namespace ExplorerPlus.Tests
         public void BrowseSearchAddAndDeleteThroughTheWindow()
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Books.xml"));
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Movies.xml"));
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "Books"));
             PersistenceLayerFacade.ClearCache();
             ConfigurationSettings.AppSettings.ConfirmWhenDeletingItems = false;
@@ -52,6 +53,9 @@ namespace ExplorerPlus.Tests
                 window.Show();
                 Application.DoEvents();
                 Assert.AreEqual("Books", Find<ComboBox>(window, "cboCategories").Text);
+                // An empty category empties the values and items lists; names still show after it.
+                Choose(window, "cboCategories", "Movies");
+                Choose(window, "cboCategories", "Books");
                 Choose(window, "lstFields", "Author");
                 Choose(window, "lstValues", "Jane Austen");
                 Choose(window, "lstItems", "Emma");

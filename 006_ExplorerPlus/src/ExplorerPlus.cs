@@ -67,7 +67,7 @@ namespace ExplorerPlus
 
         private void lstFields_SelectedIndexChanged(object sender, EventArgs e)
         {
-            lstValues.DataSource = lstFields.SelectedIndex < 0 ? null
+            lstValues.DataSource = lstFields.SelectedIndex < 0 ? new List<FlyWeightItem>()
                 : PersistenceLayerFacade.GetFlyWeightCategoryFieldItems(CategoryId, ((FlyWeightItem)lstFields.SelectedItem).Id);
             if (lstValues.SelectedIndex < 0)
                 lstValues_SelectedIndexChanged(lstValues, EventArgs.Empty);
@@ -75,7 +75,7 @@ namespace ExplorerPlus
 
         private void lstValues_SelectedIndexChanged(object sender, EventArgs e)
         {
-            lstItems.DataSource = lstValues.SelectedIndex < 0 ? null
+            lstItems.DataSource = lstValues.SelectedIndex < 0 ? new List<FlyWeightItem>()
                 : PersistenceLayerFacade.GetFlyWeightItems(CategoryId, ((FlyWeightItem)lstFields.SelectedItem).Id, ((FlyWeightItem)lstValues.SelectedItem).Name);
             if (lstItems.SelectedIndex < 0)
                 lstItems_SelectedIndexChanged(lstItems, EventArgs.Empty);
