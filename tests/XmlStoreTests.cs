@@ -68,6 +68,32 @@ namespace ExplorerPlus.Tests
         }
 
         [Test]
+        public void SaveAndDeleteLoadTheItemsOwnCategory()
+        {
+            foreach (string name in new[] { "Emma", "Persuasion" })
+            {
+                Item book = new Item(Books);
+                book.ItemName = name;
+                PersistenceLayerFacade.SaveItem(book);
+            }
+
+            // A delete as the first call, with no store cached.
+            PersistenceLayerFacade.ClearCache();
+            PersistenceLayerFacade.DeleteItem(Books, 2);
+            PersistenceLayerFacade.ClearCache();
+            Assert.IsNull(PersistenceLayerFacade.GetItemByName(Books, "Persuasion"));
+
+            // A save after reading another category.
+            PersistenceLayerFacade.GetFlyWeightCategoryFieldItems((int)Categories.Movies, (int)MovieFields.Actor);
+            Item kim = new Item(Books);
+            kim.ItemName = "Kim";
+            PersistenceLayerFacade.SaveItem(kim);
+            PersistenceLayerFacade.ClearCache();
+            Assert.IsNotNull(PersistenceLayerFacade.GetItemByName(Books, "Emma"));
+            Assert.IsNotNull(PersistenceLayerFacade.GetItemByName(Books, "Kim"));
+        }
+
+        [Test]
         public void UnknownItemIdGivesAnEmptyItemOfTheCategory()
         {
             Item item = PersistenceLayerFacade.GetItem(Books, 42);

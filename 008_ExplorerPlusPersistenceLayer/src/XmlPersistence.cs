@@ -190,10 +190,7 @@ namespace ExplorerPlus.PersistenceLayer
         public bool SaveItem(ExplorerPlus.DomainObjects.Item item)
         {
             // load store if not done so
-            if (ds == null)
-            {
-                CacheDataStore(item.CategoryId);
-            }
+            CacheDataStore(item.CategoryId);
             if (ds != null)
             {
                 DataStore.ItemRow row = ds.Item.NewItemRow();
@@ -251,8 +248,8 @@ namespace ExplorerPlus.PersistenceLayer
 
         public void DeleteItem(int categoryId, int itemId)
         {
-            // Nothing is deleted unless a DataStore is cached, and categoryId is not compared with
-            // the cached category.
+            // load store if not done so
+            CacheDataStore(categoryId);
             if (ds != null)
             {
                 DataStore.ItemRow row = ds.Item.FindByItemId(itemId);
