@@ -39,11 +39,15 @@ namespace ExplorerPlus.PersistenceLayer
         }
 
         /// <summary>
-        /// Always reports success; a failure inside AddItem shows up as an exception, not as false.
+        /// Updates a stored item (id above 0) and adds a new one. Always reports success; a failure
+        /// shows up as an exception, not as false.
         /// </summary>
         public bool SaveItem(ExplorerPlus.DomainObjects.Item item)
         {
-            DataAccess.AddItem(item);
+            if (item.ItemId > 0)
+                DataAccess.UpdateItem(item);
+            else
+                DataAccess.AddItem(item);
             return true;
         }
 

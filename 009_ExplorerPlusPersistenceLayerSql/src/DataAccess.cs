@@ -55,9 +55,22 @@ namespace ExplorerPlus.PersistenceLayer.Sql
                 obj = 1;
             item.ItemId = Convert.ToInt32(obj);
 
-            Database db = DatabaseFactory.CreateDatabase();
-            DbCommand dbCommand = db.GetSqlStringCommand("INSERT INTO Item (ItemId, CategoryId, ItemName, FilePath) " +
+            SaveItemRow(item, "INSERT INTO Item (ItemId, CategoryId, ItemName, FilePath) " +
                             "VALUES (@itemId, @categoryId, @itemName, @filePath)");
+        }
+
+        /// <summary>
+        /// Writes a stored item's name and file path and replaces its properties; its id stays.
+        /// </summary>
+        public static void UpdateItem(Item item)
+        {
+            SaveItemRow(item, "UPDATE Item SET ItemName = @itemName, FilePath = @filePath WHERE CategoryId = @categoryId AND ItemId = @itemId");
+        }
+
+        private static void SaveItemRow(Item item, string sql)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "@itemId", DbType.Int32, item.ItemId);
             db.AddInParameter(dbCommand, "@categoryId", DbType.Int32, item.CategoryId);
             db.AddInParameter(dbCommand, "@itemName", DbType.String, item.ItemName);

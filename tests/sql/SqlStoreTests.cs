@@ -76,6 +76,22 @@ namespace ExplorerPlus.Tests.Sql
         }
 
         [Test]
+        public void SavingAStoredItemAgainUpdatesIt()
+        {
+            const int Publisher = (int)BookFields.Publisher;
+            Item emma = Save(Books, "Emma", Publisher, "Penguin");
+            emma.FilePath = "emma.txt";
+            emma.SetItemPropertyValue(Publisher, "Oxford");
+            Assert.IsTrue(PersistenceLayerFacade.SaveItem(emma));
+            Assert.AreEqual(1, emma.ItemId);
+            CollectionAssert.AreEqual(new[] { "1:Emma" },
+                PersistenceLayerFacade.GetFlyWeightItems(Books, Publisher, "Oxford").Select(i => i.Id + ":" + i.Name));
+            CollectionAssert.AreEqual(new[] { "Oxford" },
+                PersistenceLayerFacade.GetFlyWeightCategoryFieldItems(Books, Publisher).Select(v => v.Name));
+            Assert.AreEqual("emma.txt", PersistenceLayerFacade.GetItem(Books, 1).FilePath);
+        }
+
+        [Test]
         public void ItemsByValueTakeQuotesAndMatchNothingElse()
         {
             Save(Movies, "Alien", (int)MovieFields.Writer, "Dan O'Bannon");
