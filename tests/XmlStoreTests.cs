@@ -82,6 +82,10 @@ namespace ExplorerPlus.Tests
             PersistenceLayerFacade.DeleteItem(Books, 2);
             PersistenceLayerFacade.ClearCache();
             Assert.IsNull(PersistenceLayerFacade.GetItemByName(Books, "Persuasion"));
+            // Saving the deleted item again finds no row to write.
+            Item persuasion = new Item(Books, 2);
+            persuasion.ItemName = "Persuasion";
+            Assert.IsFalse(PersistenceLayerFacade.SaveItem(persuasion));
 
             // A save after reading another category.
             PersistenceLayerFacade.GetFlyWeightCategoryFieldItems((int)Categories.Movies, (int)MovieFields.Actor);

@@ -19,12 +19,12 @@ namespace ExplorerPlus.Utilities
 				if (!File.Exists(destinationFile)) {
 
 					// Get image
-					Image ih = GetImage(url);
-
-					// Save image to disk, through a managed stream so that the path is mapped as
-					// the other file calls map it
-					using (Stream file = File.Create(destinationFile)) {
-						ih.Save(file, ih.RawFormat);
+					using (Image ih = GetImage(url)) {
+						// Save image to disk, through a managed stream so that the path is mapped as
+						// the other file calls map it
+						using (Stream file = File.Create(destinationFile)) {
+							ih.Save(file, ih.RawFormat);
+						}
 					}
 				}
 
@@ -35,19 +35,26 @@ namespace ExplorerPlus.Utilities
 			return string.Empty;
 		}
 
+		/// <summary>
+		/// The image reads from a copy in memory, as an image needs its stream for as long as it
+		/// lives.
+		/// </summary>
 		public static Image GetImage(string url)
 		{
 			Uri uri = CalculateUri(url);
+			MemoryStream copy = new MemoryStream();
 
 			if (uri.IsFile) {
 				using (StreamReader sr = new StreamReader(uri.LocalPath)) {
-					return Image.FromStream(sr.BaseStream);
+					sr.BaseStream.CopyTo(copy);
+					return Image.FromStream(copy);
 				}
 			}
 
 			using (WebClient wc = new WebClient()) {
 				using (Stream webRead = wc.OpenRead(uri)) {
-					return Image.FromStream(webRead);
+					webRead.CopyTo(copy);
+					return Image.FromStream(copy);
 				}
 			}
 		}

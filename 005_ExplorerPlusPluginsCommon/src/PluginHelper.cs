@@ -147,9 +147,9 @@ namespace ExplorerPlus.Plugins.Common
                 {
                     try
                     {
-                        // Takes the parent folder, so the containing folder is opened rather than
-                        // the file.
-                        filePath = Path.GetDirectoryName(filePath);
+                        // A file's parent folder is opened rather than the file.
+                        if (File.Exists(filePath))
+                            filePath = Path.GetDirectoryName(filePath);
                         Process.Start(filePath);
                     }
                     catch (Win32Exception) {/* do nothing with this exception.*/}
@@ -184,7 +184,7 @@ namespace ExplorerPlus.Plugins.Common
             // Clears the existing values first, so repeated calls replace the list instead of
             // appending to it.
             item.RemoveItemProperty(fieldId);
-            if (values.IndexOf(',') > 0)
+            if (values.IndexOf(',') >= 0)
             {
                 foreach (string value in values.Split(','))
                 {

@@ -45,7 +45,7 @@ namespace ExplorerPlus.PersistenceLayer
         public bool SaveItem(ExplorerPlus.DomainObjects.Item item)
         {
             if (item.ItemId > 0)
-                DataAccess.UpdateItem(item);
+                return DataAccess.UpdateItem(item);
             else
                 DataAccess.AddItem(item);
             return true;

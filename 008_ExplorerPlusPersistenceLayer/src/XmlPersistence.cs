@@ -196,11 +196,14 @@ namespace ExplorerPlus.PersistenceLayer
                 DataStore.ItemRow row = ds.Item.NewItemRow();
 
                 // A positive id means an existing row: its old properties are deleted and
-                // rewritten from the item below.
+                // rewritten from the item below; without that row nothing is saved.
                 if ((item.ItemId > 0) == true)
                 {
                     // update properties
                     row = ds.Item.FindByItemId(item.ItemId);
+                    // A deleted item has no row left to write.
+                    if (row == null)
+                        return false;
 
                     // delete all the item properties as they will be referenced rather than deleted individually
                     DataStore.ItemPropertyRow[] itemPropertyRows = row.GetItemPropertyRows();

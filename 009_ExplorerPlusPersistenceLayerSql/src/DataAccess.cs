@@ -61,13 +61,14 @@ namespace ExplorerPlus.PersistenceLayer.Sql
 
         /// <summary>
         /// Writes a stored item's name and file path and replaces its properties; its id stays.
+        /// False when no row has the item's id.
         /// </summary>
-        public static void UpdateItem(Item item)
+        public static bool UpdateItem(Item item)
         {
-            SaveItemRow(item, "UPDATE Item SET ItemName = @itemName, FilePath = @filePath WHERE CategoryId = @categoryId AND ItemId = @itemId");
+            return SaveItemRow(item, "UPDATE Item SET ItemName = @itemName, FilePath = @filePath WHERE CategoryId = @categoryId AND ItemId = @itemId");
         }
 
-        private static void SaveItemRow(Item item, string sql)
+        private static bool SaveItemRow(Item item, string sql)
         {
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
@@ -75,8 +76,10 @@ namespace ExplorerPlus.PersistenceLayer.Sql
             db.AddInParameter(dbCommand, "@categoryId", DbType.Int32, item.CategoryId);
             db.AddInParameter(dbCommand, "@itemName", DbType.String, item.ItemName);
             db.AddInParameter(dbCommand, "@filePath", DbType.String, item.FilePath);
-            db.ExecuteNonQuery(dbCommand);
+            if (db.ExecuteNonQuery(dbCommand) == 0)
+                return false;
             UpdateItemProperties(item);
+            return true;
         }
 
         /// <summary>

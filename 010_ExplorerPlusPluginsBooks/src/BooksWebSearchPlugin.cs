@@ -65,7 +65,7 @@ namespace ExplorerPlus.Plugins.Books {
             ItemLookupResponse response = client.FindItemByASIN(keywords[3]);
             // Returns null when the lookup finds nothing; Items[0] itself is assumed present
             // whenever Items is non-empty.
-            if (response.Items.Length == 0 || response.Items[0].Item == null)
+            if (response.Items == null || response.Items.Length == 0 || response.Items[0].Item == null)
                 return null;
 
             Item item = response.Items[0].Item[0];

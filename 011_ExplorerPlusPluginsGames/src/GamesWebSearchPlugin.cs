@@ -75,7 +75,7 @@ namespace ExplorerPlus.Plugins.Games
         {
             AmazonClient amazonWS = new AmazonClient();
             ItemLookupResponse itemResponse = amazonWS.FindItemByASIN(keywords[2]);
-            if (itemResponse.Items.Length == 0 || itemResponse.Items[0].Item == null) return null;
+            if (itemResponse.Items == null || itemResponse.Items.Length == 0 || itemResponse.Items[0].Item == null) return null;
             // Only the first match is used, as an ASIN names a single product.
             Item item = itemResponse.Items[0].Item[0];
 

@@ -67,7 +67,7 @@ namespace ExplorerPlus.Plugins.Movies
             AmazonWebService.ItemLookupResponse result = ac.FindItemByASIN(keywords[3]);
             // A null response or empty item list means the ASIN gave no match, and the caller gets
             // null.
-            if (result == null || result.Items.Length == 0 || result.Items[0].Item == null)
+            if (result == null || result.Items == null || result.Items.Length == 0 || result.Items[0].Item == null)
                 return null;
             
             AmazonWebService.Item item = result.Items[0].Item[0];

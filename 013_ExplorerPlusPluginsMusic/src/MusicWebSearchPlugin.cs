@@ -80,7 +80,7 @@ namespace ExplorerPlus.Plugins.Music
 			ItemLookupResponse itemLookupResponse = amazonClient.FindItemByASIN(keywords[3]);
 
 			// No match gives null; otherwise only the first returned item is used.
-			if(itemLookupResponse.Items.Length == 0
+			if(itemLookupResponse.Items == null || itemLookupResponse.Items.Length == 0
 				|| itemLookupResponse.Items[0].Item == null)
 			{
 				return null;

@@ -89,6 +89,13 @@ namespace ExplorerPlus.Tests.Sql
             CollectionAssert.AreEqual(new[] { "Oxford" },
                 PersistenceLayerFacade.GetFlyWeightCategoryFieldItems(Books, Publisher).Select(v => v.Name));
             Assert.AreEqual("emma.txt", PersistenceLayerFacade.GetItem(Books, 1).FilePath);
+
+            // An id with no stored row is not saved, and leaves no properties behind.
+            Item gone = new Item(Books, 7);
+            gone.AddItemProperty(Publisher, "Virago");
+            Assert.IsFalse(PersistenceLayerFacade.SaveItem(gone));
+            CollectionAssert.AreEqual(new[] { "Oxford" },
+                PersistenceLayerFacade.GetFlyWeightCategoryFieldItems(Books, Publisher).Select(v => v.Name));
         }
 
         [Test]

@@ -64,11 +64,13 @@ namespace ExplorerPlus.Configuration
         {
             try
             {
-                StreamWriter writer = new StreamWriter("settings.xml");
-                XmlSerializer ser = new XmlSerializer(typeof(Settings));
-                
-                ser.Serialize(writer, settings);
-                writer.Close();
+                using (StreamWriter writer = new StreamWriter("settings.xml"))
+                {
+                    XmlSerializer ser = new XmlSerializer(typeof(Settings));
+
+                    ser.Serialize(writer, settings);
+                    writer.Close();
+                }
             }
             catch (Exception)
             {

@@ -190,12 +190,8 @@ namespace ExplorerPlus.PersistenceLayer
 
         public bool SaveItem(Item item)
         {
-            // The item's category is loaded only when nothing is cached. A store that is already
-            // cached is used as it is.
-            if (ds == null)
-            {
-                CacheDataStore(item.CategoryId);
-            }
+            // Loads the item's own category unless it is the cached one.
+            CacheDataStore(item.CategoryId);
 
             if (ds != null)
             {
@@ -206,6 +202,11 @@ namespace ExplorerPlus.PersistenceLayer
                 if (item.ItemId > 0)
                 {
                     itemRow = ds.Item.FindByItemId(item.ItemId);
+                    // A deleted item has no row left to write.
+                    if (itemRow == null)
+                    {
+                        return false;
+                    }
                     DataStore.ItemPropertyRow[] propertyRows = itemRow.GetItemPropertyRows();
                     foreach (DataStore.ItemPropertyRow propertyRow in propertyRows)
                     {
@@ -246,8 +247,9 @@ namespace ExplorerPlus.PersistenceLayer
 
         public void DeleteItem(int categoryId, int itemId)
         {
-            // Works only on the cached store. Nothing happens when no store is cached or the id is
-            // not found.
+            // Loads the category's own store unless it is the cached one. Nothing happens when the
+            // id is not found.
+            CacheDataStore(categoryId);
             if (ds != null)
             {
                 DataStore.ItemRow itemRow = ds.Item.FindByItemId(itemId);

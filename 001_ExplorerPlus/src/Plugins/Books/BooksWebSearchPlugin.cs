@@ -99,7 +99,7 @@ namespace ExplorerPlus.Plugins.Books
         {
             AmazonClient db = new AmazonClient();
             ItemLookupResponse itemLookup = db.FindItemByASIN(keywords[3]);
-            if (itemLookup.Items.Length == 0 || itemLookup.Items[0].Item == null)
+            if (itemLookup.Items == null || itemLookup.Items.Length == 0 || itemLookup.Items[0].Item == null)
             {
                 return null;
             }

@@ -144,9 +144,11 @@ namespace ExplorerPlus.Plugins.Common
                 {
                     try
                     {
-                        // A file path opens its containing folder; a directory path opens its
-                        // parent.
-                        filePath = Path.GetDirectoryName(filePath);
+                        // A file path opens its containing folder; a directory path opens itself.
+                        if (File.Exists(filePath))
+                        {
+                            filePath = Path.GetDirectoryName(filePath);
+                        }
                         Process.Start(filePath);
                     }
                     catch (Win32Exception) { }
@@ -176,9 +178,8 @@ namespace ExplorerPlus.Plugins.Common
             // than appending.
             item.RemoveItemProperty(fieldId);
 
-            // A comma at index 0 fails this test, so ",a" is stored as a single value. Split keeps
-            // empty entries, so "a,,b" adds an empty value.
-            if (values.IndexOf(',') > 0)
+            // Split keeps empty entries, so "a,,b" and ",a" add an empty value.
+            if (values.IndexOf(',') >= 0)
             {
                 foreach (string s in values.Split(','))
                 {
