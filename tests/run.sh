@@ -11,7 +11,7 @@ if ! dpkg -s mono-complete xvfb openssl >/dev/null 2>&1; then
 fi
 dotnet build ExplorerPlus.sln
 export MONO_IOMAP=all
-009_ExplorerPlusPersistenceLayerSql/sql/create-database.sh
+src/ExplorerPlus.PersistenceLayer.Sql/sql/create-database.sh
 trap 'service mariadb stop >/dev/null' EXIT
 amazon=$(stubs/amazon/start.sh)
 trap 'kill $amazon; service mariadb stop >/dev/null' EXIT
