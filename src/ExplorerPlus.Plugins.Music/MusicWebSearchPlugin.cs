@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using ExplorerPlus.AmazonApi;
 using ExplorerPlus.AmazonApi.AmazonWebService;
+using ExplorerPlus.DomainObjects;
 using ExplorerPlus.PluginsInterface;
 using ExplorerPlus.Plugins.Common;
+using Item = ExplorerPlus.AmazonApi.AmazonWebService.Item;
 
 namespace ExplorerPlus.Plugins.Music
 {
@@ -88,62 +90,62 @@ namespace ExplorerPlus.Plugins.Music
 
 			Item amazonItem = itemLookupResponse.Items[0].Item[0];
 
-			DomainObjects.Item item = new DomainObjects.Item(3);
+			DomainObjects.Item item = new DomainObjects.Item((int)Categories.Music);
 			item.ItemName = amazonItem.ItemAttributes.Title;
 
-			item.AddItemProperty(8, amazonItem.DetailPageURL);
-			item.AddItemProperty(4, amazonItem.ItemAttributes.Manufacturer);
-			item.AddItemProperty(3, amazonItem.ItemAttributes.Binding);
-			item.AddItemProperty(10, amazonItem.ItemAttributes.NumberOfDiscs);
-			item.AddItemProperty(12, amazonItem.ItemAttributes.Edition);
+			item.AddItemProperty((int)MusicFields.DetailPageUrl, amazonItem.DetailPageURL);
+			item.AddItemProperty((int)MusicFields.Manufacturer, amazonItem.ItemAttributes.Manufacturer);
+			item.AddItemProperty((int)MusicFields.Binding, amazonItem.ItemAttributes.Binding);
+			item.AddItemProperty((int)MusicFields.NoOfDiscs, amazonItem.ItemAttributes.NumberOfDiscs);
+			item.AddItemProperty((int)MusicFields.Edition, amazonItem.ItemAttributes.Edition);
 
 			// The original release date is preferred, with the plain release date as fallback.
 			if(amazonItem.ItemAttributes.OriginalReleaseDate != null)
 			{
-				item.AddItemProperty(11, amazonItem.ItemAttributes.OriginalReleaseDate);
+				item.AddItemProperty((int)MusicFields.ReleaseDate, amazonItem.ItemAttributes.OriginalReleaseDate);
 			}
 			else
 			{
-				item.AddItemProperty(11, amazonItem.ItemAttributes.ReleaseDate);
+				item.AddItemProperty((int)MusicFields.ReleaseDate, amazonItem.ItemAttributes.ReleaseDate);
 			}
 
-			item.AddItemProperty(7, amazonItem.SalesRank);
+			item.AddItemProperty((int)MusicFields.SalesRank, amazonItem.SalesRank);
 
 			if(amazonItem.ItemAttributes.Artist != null)
 			{
 				foreach(string artist in amazonItem.ItemAttributes.Artist)
 				{
-					item.AddItemProperty(1, artist);
+					item.AddItemProperty((int)MusicFields.Artist, artist);
 				}
 			}
 
 			if(amazonItem.LargeImage != null)
 			{
-				item.AddItemProperty(14, amazonItem.LargeImage.URL);
+				item.AddItemProperty((int)MusicFields.LargeImage, amazonItem.LargeImage.URL);
 			}
 
 			if (amazonItem.ItemAttributes.ListPrice != null)
 			{
-				item.AddItemProperty(13,
+				item.AddItemProperty((int)MusicFields.ListPrice,
 				                     amazonItem.ItemAttributes.ListPrice.FormattedPrice);
 			}
 			
 			if(amazonItem.SmallImage != null)
 			{
-				item.AddItemProperty(15, amazonItem.SmallImage.URL);
+				item.AddItemProperty((int)MusicFields.SmallImage, amazonItem.SmallImage.URL);
 			}
 
 			if(amazonItem.CustomerReviews != null)
 			{
-				item.AddItemProperty(5, amazonItem.CustomerReviews.AverageRating.ToString());
-				item.AddItemProperty(6, amazonItem.CustomerReviews.TotalReviews);
+				item.AddItemProperty((int)MusicFields.Rating, amazonItem.CustomerReviews.AverageRating.ToString());
+				item.AddItemProperty((int)MusicFields.TotalCustomerReviews, amazonItem.CustomerReviews.TotalReviews);
 			}
 
 			if(amazonItem.EditorialReviews != null && amazonItem.EditorialReviews.Length > 0)
 			{
 				for(int i = 0;i < amazonItem.EditorialReviews.Length;i++)
 				{
-					item.AddItemProperty(9,
+					item.AddItemProperty((int)MusicFields.EditorialReviews,
 					                     string.Format("<b>{0}</b><br>{1}", amazonItem.EditorialReviews[i].Source,
 					                                   amazonItem.EditorialReviews[i].Content));
 				}
@@ -159,7 +161,7 @@ namespace ExplorerPlus.Plugins.Music
 
 						// Each track becomes "disc#track#title", e.g. disc 2, track 5, "Intro"
 						// gives "2#5#Intro".
-						item.AddItemProperty(16, tracksDisc.Number + "#" + track.Number +
+						item.AddItemProperty((int)MusicFields.Track, tracksDisc.Number + "#" + track.Number +
 							"#" + track.Value);
 					}
 				}
@@ -175,7 +177,7 @@ namespace ExplorerPlus.Plugins.Music
 
 			foreach(string node in browseNodes)
 			{
-				item.AddItemProperty(2, node);
+				item.AddItemProperty((int)MusicFields.Style, node);
 			}
 
 			return item;
@@ -183,9 +185,8 @@ namespace ExplorerPlus.Plugins.Music
 
 		public void DownloadItemImages(DomainObjects.Item item, string imagesPath)
 		{
-			// Ids 14 and 15 are the ones FindItem filled with the large and small image URLs.
-			PluginHelper.SaveImageToDisk(item, 14, imagesPath);
-			PluginHelper.SaveImageToDisk(item, 15, imagesPath);
+			PluginHelper.SaveImageToDisk(item, (int)MusicFields.LargeImage, imagesPath);
+			PluginHelper.SaveImageToDisk(item, (int)MusicFields.SmallImage, imagesPath);
 		}
 	}
 }
