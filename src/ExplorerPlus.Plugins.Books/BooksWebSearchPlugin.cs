@@ -21,8 +21,7 @@ namespace ExplorerPlus.Plugins.Books
         {
             // FindItem reads the ASIN at index 3, so this order must stay in step with the arrays
             // built by the searches.
-            string[] result = new string[4] { "Title", "Author", "Publisher", "ASIN"};
-            return result;
+            return new string[4] { "Title", "Author", "Publisher", "ASIN"};
         }
 
         #region Search Methods
@@ -33,8 +32,8 @@ namespace ExplorerPlus.Plugins.Books
             {
                 return null;
             }
-            AmazonClient db = new AmazonClient();
-            ItemSearchResponse itemSearch = db.Search("Books", keyword);
+            AmazonClient amazonClient = new AmazonClient();
+            ItemSearchResponse itemSearch = amazonClient.Search("Books", keyword);
             List<string[]> itemsThumbnails = new List<string[]>();
             if (itemSearch.Items != null && itemSearch.Items.Length > 0 && itemSearch.Items[0].Item != null)
             {
@@ -63,8 +62,8 @@ namespace ExplorerPlus.Plugins.Books
         /// </summary>
         public List<string[]> SearchAdvanced(string keyword)
         {
-            AmazonClient db = new AmazonClient();
-            ItemSearchResponse itemSearch = db.SearchAdvanced("Books", keyword );
+            AmazonClient amazonClient = new AmazonClient();
+            ItemSearchResponse itemSearch = amazonClient.SearchAdvanced("Books", keyword );
             List<string[]> itemsThumbnails = new List<string[]>();
             if (itemSearch.Items != null && itemSearch.Items.Length > 0 && itemSearch.Items[0].Item != null)
             {
@@ -97,8 +96,8 @@ namespace ExplorerPlus.Plugins.Books
         /// </summary>
         public DomainObjects.Item FindItem(string[] keywords)
         {
-            AmazonClient db = new AmazonClient();
-            ItemLookupResponse itemLookup = db.FindItemByASIN(keywords[3]);
+            AmazonClient amazonClient = new AmazonClient();
+            ItemLookupResponse itemLookup = amazonClient.FindItemByASIN(keywords[3]);
             if (itemLookup.Items == null || itemLookup.Items.Length == 0 || itemLookup.Items[0].Item == null)
             {
                 return null;

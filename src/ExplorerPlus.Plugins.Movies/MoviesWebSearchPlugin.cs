@@ -71,32 +71,31 @@ namespace ExplorerPlus.Plugins.Movies
                 return null;
             
             AmazonWebService.Item item = result.Items[0].Item[0];
-            string itemName = item.ItemAttributes.Title;
 
-            Item artikal = new Item((int)Categories.Movies);
-            artikal.ItemName = itemName;
-            artikal.AddItemProperty((int)MovieFields.DetailPageUrl, item.DetailPageURL);
-            artikal.AddItemProperty((int)MovieFields.AudienceRating, item.ItemAttributes.AudienceRating);
-            artikal.AddItemProperty((int)MovieFields.Binding, item.ItemAttributes.Binding);
-            artikal.AddItemProperty((int)MovieFields.ProductionStudio, item.ItemAttributes.Manufacturer);
+            Item newItem = new Item((int)Categories.Movies);
+            newItem.ItemName = item.ItemAttributes.Title;
+            newItem.AddItemProperty((int)MovieFields.DetailPageUrl, item.DetailPageURL);
+            newItem.AddItemProperty((int)MovieFields.AudienceRating, item.ItemAttributes.AudienceRating);
+            newItem.AddItemProperty((int)MovieFields.Binding, item.ItemAttributes.Binding);
+            newItem.AddItemProperty((int)MovieFields.ProductionStudio, item.ItemAttributes.Manufacturer);
             // Prefers the original release date and uses the edition's release date only when that
             // is missing.
             if (item.ItemAttributes.OriginalReleaseDate != null)
-                artikal.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
+                newItem.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.OriginalReleaseDate);
             else
-                artikal.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.ReleaseDate);
+                newItem.AddItemProperty((int)MovieFields.ReleaseDate, item.ItemAttributes.ReleaseDate);
             // Length is stored as value plus unit, for example 120 and "minutes" become "120
             // minutes".
             if (item.ItemAttributes.RunningTime != null)
-                artikal.AddItemProperty((int)MovieFields.RunTime, item.ItemAttributes.RunningTime.Value.ToString() + " " + item.ItemAttributes.RunningTime.Units);
-            artikal.AddItemProperty((int)MovieFields.SalesRank, item.SalesRank);
+                newItem.AddItemProperty((int)MovieFields.RunTime, item.ItemAttributes.RunningTime.Value.ToString() + " " + item.ItemAttributes.RunningTime.Units);
+            newItem.AddItemProperty((int)MovieFields.SalesRank, item.SalesRank);
 
             if (item.ItemAttributes.Actor != null)
                 foreach (string actor in item.ItemAttributes.Actor)
-                    artikal.AddItemProperty((int)MovieFields.Actor, actor);
+                    newItem.AddItemProperty((int)MovieFields.Actor, actor);
             if (item.ItemAttributes.Director != null)
                 foreach (string director in item.ItemAttributes.Director)
-                    artikal.AddItemProperty((int)MovieFields.Director, director);
+                    newItem.AddItemProperty((int)MovieFields.Director, director);
             if (item.ItemAttributes.Creator != null)
             {
                 for (int i = 0; i < item.ItemAttributes.Creator.Length; i++)
@@ -104,21 +103,21 @@ namespace ExplorerPlus.Plugins.Movies
                     // Only Producer and Writer roles are kept; creators with any other role are
                     // dropped.
                     if (item.ItemAttributes.Creator[i].Role == "Producer")
-                        artikal.AddItemProperty((int)MovieFields.Producer, item.ItemAttributes.Creator[i].Value);
+                        newItem.AddItemProperty((int)MovieFields.Producer, item.ItemAttributes.Creator[i].Value);
                     else if (item.ItemAttributes.Creator[i].Role == "Writer")
-                        artikal.AddItemProperty((int)MovieFields.Writer, item.ItemAttributes.Creator[i].Value);
+                        newItem.AddItemProperty((int)MovieFields.Writer, item.ItemAttributes.Creator[i].Value);
                 }
             }
             if (item.LargeImage != null)
-                artikal.AddItemProperty((int)MovieFields.LargeImage, item.LargeImage.URL);
+                newItem.AddItemProperty((int)MovieFields.LargeImage, item.LargeImage.URL);
             if (item.ItemAttributes.ListPrice != null)
-                artikal.AddItemProperty((int)MovieFields.ListPrice, item.ItemAttributes.ListPrice.FormattedPrice);
+                newItem.AddItemProperty((int)MovieFields.ListPrice, item.ItemAttributes.ListPrice.FormattedPrice);
             if (item.SmallImage != null)
-                artikal.AddItemProperty((int)MovieFields.SmallImage, item.SmallImage.URL);
+                newItem.AddItemProperty((int)MovieFields.SmallImage, item.SmallImage.URL);
             if (item.CustomerReviews != null)
             {
-                artikal.AddItemProperty((int)MovieFields.Rating, item.CustomerReviews.AverageRating.ToString());
-                artikal.AddItemProperty((int)MovieFields.TotalCustomerReviews, item.CustomerReviews.TotalReviews);
+                newItem.AddItemProperty((int)MovieFields.Rating, item.CustomerReviews.AverageRating.ToString());
+                newItem.AddItemProperty((int)MovieFields.TotalCustomerReviews, item.CustomerReviews.TotalReviews);
             }
             if (item.EditorialReviews != null && item.EditorialReviews.Length > 0)
             {
@@ -126,7 +125,7 @@ namespace ExplorerPlus.Plugins.Movies
                 {
                     // Each editorial review is stored as HTML, with the source in bold above its
                     // content.
-                    artikal.AddItemProperty((int)MovieFields.EditorialReviews, String.Format("<b>{0}</b><br>{1}", item.EditorialReviews[i].Source, item.EditorialReviews[i].Content));
+                    newItem.AddItemProperty((int)MovieFields.EditorialReviews, String.Format("<b>{0}</b><br>{1}", item.EditorialReviews[i].Source, item.EditorialReviews[i].Content));
                 }
             }
 
@@ -136,9 +135,9 @@ namespace ExplorerPlus.Plugins.Movies
             if (!genres.Contains("All Movies"))
                 genres.Add("All Movies");
             foreach (string genre in genres)
-                artikal.AddItemProperty((int)MovieFields.Genre, genre);
+                newItem.AddItemProperty((int)MovieFields.Genre, genre);
 
-            return artikal;
+            return newItem;
         }
 
         /// <summary>

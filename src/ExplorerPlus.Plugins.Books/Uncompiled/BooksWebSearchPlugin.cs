@@ -17,7 +17,7 @@ namespace ExplorerPlus.Plugins.Books {
         private static class Constants
         {
             public const int DefaultCategoryId = 1;
-            public const int AttributesPropertyId = 1;
+            public const int AuthorPropertyId = 1;
             public const int SubjectPropertyId = 2;
             public const int ISBN13PropertyId = 3;
             public const int PublisherPropertyId = 4;
@@ -82,7 +82,7 @@ namespace ExplorerPlus.Plugins.Books {
             if (item.ItemAttributes.Author != null)
             {
                 foreach (String author in item.ItemAttributes.Author)
-                    itItem.AddItemProperty(Constants.AttributesPropertyId, author);
+                    itItem.AddItemProperty(Constants.AuthorPropertyId, author);
             }
             // Cover, price, thumbnail and review data are optional in the response and are stored
             // only when present.
