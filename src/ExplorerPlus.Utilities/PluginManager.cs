@@ -14,10 +14,10 @@ namespace ExplorerPlus.Utilities
 			    interfaceName != null &&
 			    interfaceName.Length > 0 &&
 			    File.Exists(assemblyFile)) {
-				Assembly test = Assembly.LoadFrom(assemblyFile);
+				Assembly assembly = Assembly.LoadFrom(assemblyFile);
 
 				// GetTypes loads every type and throws if any of them cannot be loaded.
-				foreach (Type type in test.GetTypes()) {
+				foreach (Type type in assembly.GetTypes()) {
 					if (type.IsPublic &&
 					    !type.IsAbstract &&
 					    type.GetInterface(interfaceName, true) != null) {
@@ -36,15 +36,15 @@ namespace ExplorerPlus.Utilities
 			    interfaceName != null &&
 			    interfaceName.Length > 0 &&
 			    File.Exists(assemblyFile)) {
-				Assembly test = Assembly.LoadFrom(assemblyFile);
+				Assembly assembly = Assembly.LoadFrom(assemblyFile);
 
-				foreach (Type type in test.GetTypes()) {
+				foreach (Type type in assembly.GetTypes()) {
 					if (type.IsPublic &&
 					    !type.IsAbstract &&
 					    type.GetInterface(interfaceName, true) != null) {
 						// The chosen type needs a public parameterless constructor, otherwise
 						// Activator throws.
-						return Activator.CreateInstance(test.GetType(type.ToString()));
+						return Activator.CreateInstance(assembly.GetType(type.ToString()));
 					}
 				}
 			}

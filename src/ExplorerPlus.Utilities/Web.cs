@@ -19,11 +19,11 @@ namespace ExplorerPlus.Utilities
 				if (!File.Exists(destinationFile)) {
 
 					// Get image
-					using (Image ih = GetImage(url)) {
+					using (Image image = GetImage(url)) {
 						// Save image to disk, through a managed stream so that the path is mapped as
 						// the other file calls map it
 						using (Stream file = File.Create(destinationFile)) {
-							ih.Save(file, ih.RawFormat);
+							image.Save(file, image.RawFormat);
 						}
 					}
 				}
