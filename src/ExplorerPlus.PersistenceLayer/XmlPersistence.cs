@@ -43,7 +43,7 @@ namespace ExplorerPlus.PersistenceLayer
 
             // Only searchable fields are listed, sorted by name.
             var query = from o in metadata.Field
-                        where o.IsSearchable == true
+                        where o.IsSearchable
                         orderby o.FieldName ascending
                         select new { o.FieldId, o.FieldName };
 
@@ -63,7 +63,7 @@ namespace ExplorerPlus.PersistenceLayer
             // load store if not done so
             CacheDataStore(categoryId);
 
-            List<ExplorerPlus.DomainObjects.FlyWeightItem> lstFields = new List<FlyWeightItem>();
+            List<ExplorerPlus.DomainObjects.FlyWeightItem> lstValues = new List<FlyWeightItem>();
 
             // Sorting ignores case but Distinct compares exact values, so "Red" and "red" come
             // back as two entries placed next to each other.
@@ -76,9 +76,9 @@ namespace ExplorerPlus.PersistenceLayer
                 FlyWeightItem fw = new FlyWeightItem();
                 fw.Id = item.FieldId;
                 fw.Name = item.ItemPropertyValue;
-                lstFields.Add(fw);
+                lstValues.Add(fw);
             }
-            return lstFields;
+            return lstValues;
         }
 
         public List<ExplorerPlus.DomainObjects.FlyWeightItem> GetFlyWeightItems(int categoryId, int fieldId, string fieldValue)
@@ -86,7 +86,7 @@ namespace ExplorerPlus.PersistenceLayer
             // load store if not done so
             CacheDataStore(categoryId);
 
-         List<ExplorerPlus.DomainObjects.FlyWeightItem> lstFields = new List<FlyWeightItem>();
+         List<ExplorerPlus.DomainObjects.FlyWeightItem> lstItems = new List<FlyWeightItem>();
 
             // The join gives one row per matching property, so Distinct collapses an item that
             // holds the same value twice into one entry. The value match is exact and
@@ -104,9 +104,9 @@ namespace ExplorerPlus.PersistenceLayer
                 FlyWeightItem fw = new FlyWeightItem();
                 fw.Id = obj.ItemId;
                 fw.Name = obj.ItemName;
-                lstFields.Add(fw);
+                lstItems.Add(fw);
             }
-            return lstFields;
+            return lstItems;
         }
 
         public Item GetItem(int categoryId, int itemId)
@@ -115,32 +115,32 @@ namespace ExplorerPlus.PersistenceLayer
             CacheDataStore(categoryId);
 
             // An unknown id still returns an Item, one carrying only the category, never null.
-            Item newItemValue = new Item(categoryId);
+            Item item = new Item(categoryId);
 
             DataStore.ItemRow row = ds.Item.FindByItemId(itemId);
 
             if (row != null)
             {
-                newItemValue = new Item(categoryId, row.ItemId);
-                newItemValue.ItemName = row.ItemName;
-                newItemValue.FilePath = row.FilePath;
+                item = new Item(categoryId, row.ItemId);
+                item.ItemName = row.ItemName;
+                item.FilePath = row.FilePath;
 
                 DataStore.ItemPropertyRow[] itemPropertyRows = row.GetItemPropertyRows();
-                Item.ItemProperty itemPropertyValue;
+                Item.ItemProperty itemProperty;
                 foreach (DataStore.ItemPropertyRow itemPropertyRow in itemPropertyRows)
                 {
-                    itemPropertyValue = new Item.ItemProperty();
-                    itemPropertyValue.FieldId = itemPropertyRow.FieldId;
+                    itemProperty = new Item.ItemProperty();
+                    itemProperty.FieldId = itemPropertyRow.FieldId;
                     // Field names are not kept in the item data, so they are left empty here.
-                    itemPropertyValue.FieldName = "";
-                    itemPropertyValue.ItemPropertyId = itemPropertyRow.ItemPropertyId;
-                    itemPropertyValue.ItemPropertyValue = itemPropertyRow.ItemPropertyValue;
-                    newItemValue.ItemProperties.Add(itemPropertyValue);
+                    itemProperty.FieldName = "";
+                    itemProperty.ItemPropertyId = itemPropertyRow.ItemPropertyId;
+                    itemProperty.ItemPropertyValue = itemPropertyRow.ItemPropertyValue;
+                    item.ItemProperties.Add(itemProperty);
                 }
 
             }
 
-            return newItemValue;
+            return item;
         }
 
         public Item GetItemByName(int categoryId, string itemName)
@@ -197,7 +197,7 @@ namespace ExplorerPlus.PersistenceLayer
 
                 // A positive id means an existing row: its old properties are deleted and
                 // rewritten from the item below; without that row nothing is saved.
-                if ((item.ItemId > 0) == true)
+                if (item.ItemId > 0)
                 {
                     // update properties
                     row = ds.Item.FindByItemId(item.ItemId);
