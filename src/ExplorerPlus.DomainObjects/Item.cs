@@ -63,8 +63,7 @@ namespace ExplorerPlus.DomainObjects
         {
             // The query is deferred, so changes made to ItemProperties before enumeration are
             // reflected in the result.
-            IEnumerable<ItemProperty> itemProperty = from o in ItemProperties where o.FieldId == fieldId select o;
-            return itemProperty;
+            return from o in ItemProperties where o.FieldId == fieldId select o;
         }
 
         /// <summary>
