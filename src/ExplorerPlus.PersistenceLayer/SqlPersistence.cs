@@ -39,8 +39,8 @@ namespace ExplorerPlus.PersistenceLayer
         }
 
         /// <summary>
-        /// Updates a stored item (id above 0) and adds a new one. Always reports success; a failure
-        /// shows up as an exception, not as false.
+        /// Updates a stored item (id above 0), false when its row is gone, or adds a new one; other
+        /// failures show up as exceptions, not as false.
         /// </summary>
         public bool SaveItem(ExplorerPlus.DomainObjects.Item item)
         {
