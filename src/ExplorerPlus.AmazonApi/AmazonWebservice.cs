@@ -65,18 +65,16 @@ namespace ExplorerPlus.AmazonApi
             ItemLookup lookup = new ItemLookup();
             lookup.Request = new ItemLookupRequest[] { request } ;
             lookup.AWSAccessKeyId = AmazonKeys.AMAZON_ACCESS_KEY_ID;
-            ItemLookupResponse response = amazonService.ItemLookup(lookup);
-            return response;
+            return amazonService.ItemLookup(lookup);
         }
 
         private ItemSearchResponse Find(ItemSearchRequest request)
         {
             AWSECommerceServicePortTypeClient amazonService = InitializeAmazonWebService();
-            ItemSearch lookup = new ItemSearch();
-            lookup.Request = new ItemSearchRequest[] {  request } ;
-            lookup.AWSAccessKeyId = AmazonKeys.AMAZON_ACCESS_KEY_ID;
-            ItemSearchResponse response = amazonService.ItemSearch(lookup);
-            return response;
+            ItemSearch search = new ItemSearch();
+            search.Request = new ItemSearchRequest[] {  request } ;
+            search.AWSAccessKeyId = AmazonKeys.AMAZON_ACCESS_KEY_ID;
+            return amazonService.ItemSearch(search);
         }
 
         /// <summary>
@@ -114,7 +112,7 @@ namespace ExplorerPlus.AmazonApi
             BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             // Both limits are raised to the maximum because large-group responses can exceed the
             // default message and string quotas.
-            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MaxReceivedMessageSize = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             AWSECommerceServicePortTypeClient amazonService = new AWSECommerceServicePortTypeClient(binding,
                 new EndpointAddress(amazonUrl));
